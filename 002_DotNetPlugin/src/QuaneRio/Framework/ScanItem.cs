@@ -1,0 +1,10 @@
+namespace QuaneRio.Framework
+{
+    public enum ScanItemStatus
+    {
+        NotScanned,
+        Scanning,
+        Errors,
+        NoErrors
+    }
+}

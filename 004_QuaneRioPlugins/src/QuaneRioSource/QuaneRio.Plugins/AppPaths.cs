@@ -1,0 +1,133 @@
+using System;
+using System.ComponentModel;
+using System.IO;
+using System.Collections.Generic;
+using Microsoft.Win32;
+using QuaneRio.Logging;
+using QuaneRio.Framework;
+
+namespace QuaneRio.Plugins
+{
+    public class AppPathsPlugin : PluginBase
+    {
+
+        public AppPathsPlugin()
+        {
+            pluginName = "Application Paths";
+            pluginDescription = "The Application Paths section of the Windows registry can contain invalid disk directories that can cause application failure.";
+            errorDescription = "The file referenced doesn't exist.";
+        }
+         
+
+        #region IPlugin Members
+
+        public override void ScanNow(BackgroundWorker worker, List<CleaningInfo> items)
+        {
+            List<CleaningInfo> regErrors = new List<CleaningInfo>();
+            // registry
+            ScanRegistry(worker, regErrors);
+
+            worker.ReportProgress(-1, new ScanResult(regErrors.Count > 0 ? ScanItemStatus.ScanError : ScanItemStatus.ScanOK, regErrors.Count, pluginName, ""));
+            items.AddRange(regErrors);
+        }
+
+        public override void CleanNow(BackgroundWorker worker, List<CleaningInfo> items, bool performBackup, string backupsFolder, List<BackupInfo> backupsInfo)
+        {
+            // clean each reported item
+
+            int cleaningErrors = 0;
+            bool ok;
+
+            if(performBackup)
+            {
+                ok = Directory.Exists(backupsFolder);
+                if(!ok) Directory.CreateDirectory(backupsFolder);
+            }
+
+            foreach(CleaningInfo error in items)
+            {
+                ok = error.Selected;
+                if(!ok) continue;
+                ok = error.PluginName == pluginName;
+                if(!ok) continue;
+
+                BackupInfo backup = new BackupInfo(backupsFolder);
+                backup.BackupType = "REG";
+
+                try
+                {
+                    if(performBackup)
+                    {
+                        ok = BackupHelper.BackupRegTree(error.KeyPath, backup.NewFileFullName);
+                        if(!ok) continue;
+                    }
+
+                    ok = RegistryHelper.DeleteTree(error.KeyPath);
+
+                    if(ok)
+                    {
+                        error.IsCleaned = true;
+                        backupsInfo.Add(backup);
+                    }
+                }
+                catch(Exception ex)
+                {
+                    Logger.LogError("AppPaths.CleanNow", ex.Message, ex.StackTrace);
+                    cleaningErrors++;
+                }
+            }
+        }
+
+        #endregion 
+
+        #region Scanning routines
+
+        private void ScanRegistry(BackgroundWorker worker, List<CleaningInfo> regErrors)
+        {
+            worker.ReportProgress(-1, new ScanResult(ScanItemStatus.Scanning, regErrors.Count, pluginName, "Registry App Paths"));
+
+            try
+            {
+                using(RegistryKey keyName = RegistryHelper.OpenSubKeyWithPermission(Registry.CurrentUser, "SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\App Paths", false))
+                {
+                    if(keyName == null) return;
+
+                    string[] subKeys = keyName.GetSubKeyNames();
+                    if(subKeys.Length == 0) return;
+
+	                foreach(string lastSubKey in subKeys)
+	                {
+                        if(worker.CancellationPending) return;
+                        if(lastSubKey.Length == 0) continue;
+
+                        using(RegistryKey key = RegistryHelper.OpenSubKeyWithPermission(keyName, lastSubKey, false))
+                        {
+                            if(key == null) continue;
+
+                            worker.ReportProgress(-1, new ScanResult(ScanItemStatus.Scanning, regErrors.Count, pluginName, key.Name));
+
+                            string path = key.GetValue("", "").ToString();
+                            if(path.Length == 0) continue;
+                            // extract first word
+                            Helpers.PrepareFileWithPath(ref path);
+
+                            if(!File.Exists(path) && !Directory.Exists(path))
+                            {
+                                CleaningInfo data = new CleaningInfo(pluginName, errorDescription, "Key:{0} Value:{1}");
+
+                                data.KeyPath = key.Name;
+                                data.ValueName = path;
+                                data.ValueData = "";
+
+                                regErrors.Add(data);
+                            }
+                        }
+	                }
+
+                }
+            }
+            catch{}
+        }
+        #endregion 
+    }
+}
