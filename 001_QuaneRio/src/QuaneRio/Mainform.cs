@@ -208,7 +208,7 @@ namespace QuaneRio
                 }
                 else
                 {
-                    registerControl.DaysLeft = monitor.DaysInUse;
+                    registerControl.DaysLeft = 30 - monitor.DaysInUse;
                     AppInstance.Instance.IsRegistered = false;
                     AppInstance.Instance.EvaluationExpired = false;
                 }

@@ -252,7 +252,7 @@ namespace QuaneRio
                     cboScheduleInterval.SelectedIndex = 2;
                     radioMonthly1.Checked = true;
                     dtpScheduleStartTime.Value = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, (trigger as MonthlyTrigger).StartHour, (trigger as MonthlyTrigger).StartMinute, 0); ;
-                    numMonthlyInterval.Value = (trigger as MonthlyTrigger).IntervalMinutes;
+                    numMonthlyInterval.Value = (trigger as MonthlyTrigger).Days[0];
                     string months = (trigger as MonthlyTrigger).Months.ToString();
                     for (int i = 0; i < lstMonthlyMonthNames.Items.Count; i++)
                     {

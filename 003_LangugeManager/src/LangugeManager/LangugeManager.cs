@@ -32,7 +32,7 @@ namespace QuaneRio.LanguageManager
 
                 using (RegistryKey k = Registry.CurrentUser.CreateSubKey(@"Software\QuaneRio"))
                 {
-                    currentLanguage = k.GetValue("Language", "Spanish").ToString();
+                    currentLanguage = k.GetValue("Language", "English").ToString();
                 }
 
             }

@@ -2,9 +2,9 @@ namespace QuaneRio.Framework
 {
     public enum ScanItemStatus
     {
-        NotScanned,
+        Unknown,
         Scanning,
-        Errors,
-        NoErrors
+        ScanError,
+        ScanOK
     }
 }

@@ -418,5 +418,41 @@ namespace QuaneRio.Plugins
         }
         #endregion 
     }
-    #endregion 
+    #endregion
+
+    #region Font Entries
+
+    public class FontEntriesPlugin : PluginBase
+    {
+
+        public FontEntriesPlugin()
+        {
+            pluginName = "Font Entries";
+            pluginDescription = "The Fonts section of the Windows registry can refer to font files that no longer exist.";
+            errorDescription = "The font file referenced doesn't exist.";
+        }
+
+        #region IPlugin Members
+
+        public override void ScanNow(BackgroundWorker worker, List<CleaningInfo> items)
+        {
+            List<CleaningInfo> regErrors = new List<CleaningInfo>();
+            worker.ReportProgress(-1, new ScanResult(ScanItemStatus.Scanning, regErrors.Count, pluginName, "Font Entries"));
+
+            // a bare file name lives in the Fonts folder
+            string fontsFolder = Environment.GetFolderPath(Environment.SpecialFolder.Fonts);
+            ScanValues(worker, regErrors, Registry.LocalMachine, "SOFTWARE\\Microsoft\\Windows NT\\CurrentVersion\\Fonts",
+                (name, data) => Path.GetFileName(data) == data ? Path.Combine(fontsFolder, data) : data);
+
+            ReportScanned(worker, items, regErrors);
+        }
+
+        public override void CleanNow(BackgroundWorker worker, List<CleaningInfo> items, bool performBackup, string backupsFolder, List<BackupInfo> backupsInfo)
+        {
+            CleanRegistryValues(items, performBackup, backupsFolder, backupsInfo);
+        }
+
+        #endregion
+    }
+    #endregion
 }
