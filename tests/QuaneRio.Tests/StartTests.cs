@@ -39,5 +39,39 @@ namespace QuaneRio.Tests
             Assert.Contains("Font Entries", plugins);
             Assert.Matches(@"^In (30|[12]?\d) day\(s\)", daysLeft);
         }
+
+        [Fact]
+        public void ExpiredEvaluation_KeepsScanSchedularAndStartupsClosed()
+        {
+            Mainform form = new Mainform();
+            TabControl pages = Get<TabControl>(form, "tabMain");
+            AppInstance.Instance.EvaluationExpired = true;
+            pages.SelectedIndex = 4;
+
+            foreach (string button in new[] { "btnScan_Click", "btnSchedular_Click", "btnManageStartups_Click" })
+            {
+                Call(form, button, this, EventArgs.Empty);
+                Assert.Equal(4, pages.SelectedIndex);
+            }
+
+            AppInstance.Instance.EvaluationExpired = false;
+            Call(form, "btnSchedular_Click", this, EventArgs.Empty);
+            Assert.Equal(1, pages.SelectedIndex);
+        }
+
+        [Fact]
+        public void Register_RefusesATypedKey_AndIgnoresAnEmptyOne()
+        {
+            Mainform form = new Mainform();
+            AboutControl about = Get<AboutControl>(form, "registerControl");
+            TextBox key = Get<TextBox>(about, "txtLicenseKey");
+
+            key.Text = "";
+            Assert.Empty(AnswerMessageBoxes(DialogResult.OK, () => Call(about, "btnRegister_Click", this, EventArgs.Empty)));
+
+            key.Text = "QR-TEST-KEY";
+            Assert.Single(AnswerMessageBoxes(DialogResult.OK, () => Call(about, "btnRegister_Click", this, EventArgs.Empty)));
+            Assert.False(AppInstance.Instance.IsRegistered);
+        }
     }
 }
