@@ -113,6 +113,7 @@ namespace QuaneRio.Tests
             }
             finally
             {
+                AppInstance.Instance.DeleteBackupAfterRestore = false;
                 Registry.CurrentUser.DeleteSubKeyTree(TestKey + "Value", false);
             }
         }

@@ -36,6 +36,10 @@ namespace QuaneRio.Tests
 
             Call(scan, "btnScan_Click", this, EventArgs.Empty);
             WaitFor(() => Get<TabControl>(scan, "tabScan").SelectedIndex == 2);
+
+            // leave the machine's other problems alone
+            foreach (CleaningInfo other in AppInstance.Instance.ItemsToClean.Where(i => !i.ValueName.StartsWith("Qr", StringComparison.OrdinalIgnoreCase)))
+                other.Selected = false;
         }
 
         public void Dispose()
@@ -81,7 +85,8 @@ namespace QuaneRio.Tests
             Assert.True(ValueExists(Registry.LocalMachine, FontsKey, "QR Test Missing Font"));
             Assert.False(ValueExists(Registry.CurrentUser, RunKey, "QrTestMissingRun"));
             ListViewItem fontReport = Get<ListView>(scan, "lstReports").Items.Cast<ListViewItem>().Single(i => i.Text == "Font Entries");
-            Assert.Equal(new[] { "Font Entries", "1", "0", "1" }, fontReport.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text));
+            Assert.Equal("0", fontReport.SubItems[2].Text);
+            Assert.Equal(fontReport.SubItems[1].Text, fontReport.SubItems[3].Text);
         }
 
         [Fact]

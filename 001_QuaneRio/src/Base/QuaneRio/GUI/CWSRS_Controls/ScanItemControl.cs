@@ -50,7 +50,7 @@ namespace QuaneRio.Controls
 
             Rectangle text = new Rectangle(size + 10, 0, Width - size - 10, Height);
             TextRenderer.DrawText(e.Graphics, itemText, Font, text, ForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis);
-            if (status != ScanItemStatus.Unknown)
+            if (status != ScanItemStatus.Unknown || errorCount > 0)
                 TextRenderer.DrawText(e.Graphics, errorCount.ToString(), Font, new Rectangle(text.X, 0, text.Width - 4, Height),
                     errorCount > 0 ? Color.Red : ForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.Right);
         }
