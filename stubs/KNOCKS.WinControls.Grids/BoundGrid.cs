@@ -72,9 +72,14 @@ namespace KNOCKS.WinControls.Grids
             RefreshRows();
         }
 
+        private static PropertyDescriptor FindProperty(object item, string propertyName)
+        {
+            return propertyName == null ? null : TypeDescriptor.GetProperties(item).Find(propertyName, false);
+        }
+
         private static object GetValue(object item, string propertyName)
         {
-            PropertyDescriptor property = propertyName == null ? null : TypeDescriptor.GetProperties(item).Find(propertyName, false);
+            PropertyDescriptor property = FindProperty(item, propertyName);
             return property == null ? null : property.GetValue(item);
         }
 
@@ -153,7 +158,11 @@ namespace KNOCKS.WinControls.Grids
                 if (groupRow != null)
                     PaintGroupRow(g, groupRow, bounds);
                 else
-                    PaintCells(g, bounds, column => column.CellType == typeof(CheckBoxCell) ? GetValue(row.DataItem, column.DataPropertyName) : Convert.ToString(GetValue(row.DataItem, column.DataPropertyName)));
+                    PaintCells(g, bounds, column =>
+                    {
+                        object value = GetValue(row.DataItem, column.DataPropertyName);
+                        return column.CellType == typeof(CheckBoxCell) ? value : Convert.ToString(value);
+                    });
             }
         }
 
@@ -218,7 +227,7 @@ namespace KNOCKS.WinControls.Grids
             {
                 if (x < column.Width)
                 {
-                    PropertyDescriptor property = TypeDescriptor.GetProperties(row.DataItem).Find(column.DataPropertyName ?? "", false);
+                    PropertyDescriptor property = FindProperty(row.DataItem, column.DataPropertyName);
                     if (column.CellType == typeof(CheckBoxCell) && property != null && !property.IsReadOnly)
                     {
                         property.SetValue(row.DataItem, !(bool)property.GetValue(row.DataItem));

@@ -24,8 +24,8 @@ namespace QuaneRio.Plugins
             List<CleaningInfo> regErrors = new List<CleaningInfo>();
             worker.ReportProgress(-1, new ScanResult(ScanItemStatus.Scanning, regErrors.Count, pluginName, "Registry Uninstall"));
 
-            ScanSubKeys(worker, regErrors, Registry.LocalMachine, UninstallKey, key => Convert.ToString(key.GetValue("UninstallString", "")));
-            ScanSubKeys(worker, regErrors, Registry.CurrentUser, UninstallKey, key => Convert.ToString(key.GetValue("UninstallString", "")));
+            foreach (RegistryKey hive in new RegistryKey[] { Registry.LocalMachine, Registry.CurrentUser })
+                ScanSubKeys(worker, regErrors, hive, UninstallKey, key => Convert.ToString(key.GetValue("UninstallString", "")));
 
             ReportScanned(worker, items, regErrors);
         }
