@@ -107,6 +107,31 @@ namespace QuaneRio.Tests
             }
         }
 
+        [Fact]
+        public void FileAssociations_ReportsAMissingProgram_ButNotABareNameFoundWhereWindowsLooks()
+        {
+            string[,] associations = { { ".qrtestsh", "QrTestSh", "sh %1" }, { ".qrtestmissing", "QrTestMissing", Path.Combine(folder, "missing.exe") + " %1" } };
+            for (int i = 0; i < associations.GetLength(0); i++)
+            {
+                using (RegistryKey key = Registry.ClassesRoot.CreateSubKey(associations[i, 0])) key.SetValue("", associations[i, 1]);
+                using (RegistryKey key = Registry.ClassesRoot.CreateSubKey(associations[i, 1] + @"\shell\open\command")) key.SetValue("", associations[i, 2]);
+            }
+            try
+            {
+                List<CleaningInfo> items = new List<CleaningInfo>();
+                new FileAssociationsPlugin().ScanNow(worker, items);
+                Assert.Equal(new[] { @"HKEY_CLASSES_ROOT\.qrtestmissing" }, items.Select(i => i.KeyPath).Where(k => k.Contains(".qrtest")));
+            }
+            finally
+            {
+                for (int i = 0; i < associations.GetLength(0); i++)
+                {
+                    Registry.ClassesRoot.DeleteSubKeyTree(associations[i, 0], false);
+                    Registry.ClassesRoot.DeleteSubKeyTree(associations[i, 1], false);
+                }
+            }
+        }
+
         /// <summary>
         /// A shell link whose LinkInfo holds the local base path
         /// </summary>

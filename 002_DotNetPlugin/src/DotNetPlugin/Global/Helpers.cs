@@ -37,6 +37,22 @@ namespace QuaneRio.Framework
             if (icon.Success) path = path.Substring(0, icon.Index);
 
             path = path.Trim();
+
+            // a bare program name (its first word, where arguments follow): the first match where Windows looks for a program
+            if (path.Length > 0 && path.IndexOfAny(new[] { '\\', '/' }) < 0)
+            {
+                string name = path.Split(' ')[0];
+                string folders = Environment.SystemDirectory + Path.PathSeparator + Environment.GetFolderPath(Environment.SpecialFolder.Windows) + Path.PathSeparator + Environment.GetEnvironmentVariable("PATH");
+                foreach (string folder in folders.Split(Path.PathSeparator))
+                {
+                    string file = folder.Trim('"').TrimEnd('\\', '/') + Path.DirectorySeparatorChar + name;
+                    if (folder.Length > 0 && File.Exists(file))
+                    {
+                        path = file;
+                        break;
+                    }
+                }
+            }
         }
     }
 }
