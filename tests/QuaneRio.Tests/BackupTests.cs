@@ -17,6 +17,7 @@ namespace QuaneRio.Tests
 
         public void Dispose()
         {
+            PutBackPreferences();
             Registry.CurrentUser.DeleteSubKeyTree(TestKey, false);
             foreach (Backup backup in BackupsReader.GetValidBackupFiles().Where(b => b.BackupTime >= started))
                 File.Delete(backup.FileName);
@@ -113,7 +114,6 @@ namespace QuaneRio.Tests
             }
             finally
             {
-                AppInstance.Instance.DeleteBackupAfterRestore = false;
                 Registry.CurrentUser.DeleteSubKeyTree(TestKey + "Value", false);
             }
         }

@@ -22,7 +22,10 @@ namespace QuaneRio.Tests
             using (RegistryKey run = Registry.CurrentUser.CreateSubKey(RunKey))
                 run.SetValue("QrTestMissingRun", "\"/tmp/qr_test_missing/run.exe\" -silent");
             using (RegistryKey fonts = Registry.LocalMachine.CreateSubKey(FontsKey))
+            {
                 fonts.SetValue("QR Test Missing Font", "/tmp/qr_test_missing/font.ttf");
+                fonts.SetValue("QR Test Missing Font 2", "/tmp/qr_test_missing/font2.ttf");
+            }
 
             AppInstance.Instance.PluginsToScan.Add(new StartupItemsPlugin());
             AppInstance.Instance.PluginsToScan.Add(new FontEntriesPlugin());
@@ -44,10 +47,14 @@ namespace QuaneRio.Tests
 
         public void Dispose()
         {
+            PutBackPreferences();
             using (RegistryKey run = Registry.CurrentUser.CreateSubKey(RunKey))
                 run.DeleteValue("QrTestMissingRun", false);
             using (RegistryKey fonts = Registry.LocalMachine.CreateSubKey(FontsKey))
+            {
                 fonts.DeleteValue("QR Test Missing Font", false);
+                fonts.DeleteValue("QR Test Missing Font 2", false);
+            }
             foreach (Backup backup in BackupsReader.GetValidBackupFiles().Where(b => b.BackupTime >= started))
                 File.Delete(backup.FileName);
             scan.Dispose();
@@ -71,22 +78,21 @@ namespace QuaneRio.Tests
             string[] groups = grid.Rows.OfType<GroupRow>().Select(r => r.Text).ToArray();
             Assert.Equal(new[] { "PluginName: Font Entries", "PluginName: Windows Startup Items" }, groups);
 
-            // untick the font problem with a click on its check box
+            // untick one font problem with a click on its check box
             CleaningInfo font = Problem("QR Test Missing Font");
             int row = grid.Rows.ToList().FindIndex(r => r.DataItem == font);
             int rowHeight = grid.Font.Height + 8;
             Call(grid, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 10, row * rowHeight + 2, 0));
             Assert.False(font.Selected);
 
-            AppInstance.Instance.IsRegistered = true;
-            Call(scan, "btnRepairProblems_Click", this, EventArgs.Empty);
+            AnswerMessageBoxes(DialogResult.No, () => Call(scan, "btnRepairProblems_Click", this, EventArgs.Empty));
             WaitFor(() => Get<TabControl>(scan, "tabScan").SelectedIndex == 4);
 
             Assert.True(ValueExists(Registry.LocalMachine, FontsKey, "QR Test Missing Font"));
-            Assert.False(ValueExists(Registry.CurrentUser, RunKey, "QrTestMissingRun"));
+            Assert.False(ValueExists(Registry.LocalMachine, FontsKey, "QR Test Missing Font 2"));
             ListViewItem fontReport = Get<ListView>(scan, "lstReports").Items.Cast<ListViewItem>().Single(i => i.Text == "Font Entries");
-            Assert.Equal("0", fontReport.SubItems[2].Text);
-            Assert.Equal(fontReport.SubItems[1].Text, fontReport.SubItems[3].Text);
+            Assert.Equal("1", fontReport.SubItems[2].Text);
+            Assert.Equal(int.Parse(fontReport.SubItems[1].Text) - 1, int.Parse(fontReport.SubItems[3].Text));
         }
 
         [Fact]

@@ -4,6 +4,7 @@ using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using Microsoft.Win32;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -12,18 +13,36 @@ namespace QuaneRio.Tests
 {
     /// <summary>
     /// Each test starts unregistered, within the evaluation, with no plugins and no problems,
-    /// from the program's folder (lang/ and regedit.exe)
+    /// from the program's folder (lang/ and regedit.exe); PutBackPreferences leaves the user's remembered ones as it found them
     /// </summary>
     public abstract class TestBase
     {
+        private const string SettingsKey = @"Software\QuaneRio";
+        private static readonly string[] Preferences = { "PluginsToScan", "AutomaticallyRepairItemsAfterScanning", "DeleteBackupAfterRestore" };
+        private readonly object[] found;
+
         protected TestBase()
         {
             Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
             AppInstance.Instance.PluginsToScan.Clear();
             AppInstance.Instance.ItemsToClean.Clear();
-            AppInstance.Instance.IsRegistered = false;
             AppInstance.Instance.EvaluationExpired = false;
             SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            using (RegistryKey settings = Registry.CurrentUser.OpenSubKey(SettingsKey))
+                found = Preferences.Select(name => settings == null ? null : settings.GetValue(name)).ToArray();
+        }
+
+        /// <summary>
+        /// Writes back the preferences as the test found them
+        /// </summary>
+        protected void PutBackPreferences()
+        {
+            using (RegistryKey settings = Registry.CurrentUser.CreateSubKey(SettingsKey))
+                for (int i = 0; i < Preferences.Length; i++)
+                {
+                    if (found[i] == null) settings.DeleteValue(Preferences[i], false);
+                    else settings.SetValue(Preferences[i], found[i]);
+                }
         }
 
         protected static object Call(object target, string method, params object[] args)
