@@ -128,17 +128,7 @@ namespace QuaneRio.Plugins
             }
             catch(Exception)
             {
-                try
-                {
-                    CleaningInfo data = new CleaningInfo(pluginName, errorDescription, "Key:{0}");
-
-                    data.KeyPath = key.Name;
-
-                    regErrors.Add(data);
-                }
-                catch(Exception)
-                {
-                }
+                // a key that can't be read is not known to be empty: it is left alone
             }
         }
         #endregion 
