@@ -13,6 +13,7 @@ namespace QuaneRio.Tests
     public class BackupTests : TestBase, IDisposable
     {
         private const string TestKey = @"Software\QrTestBackup";
+        private const string RunCommand = "\"C:\\Program Files\\QrGone\\app.exe\" /min";
         private readonly DateTime started = DateTime.Now.AddSeconds(-1);
 
         public void Dispose()
@@ -36,18 +37,30 @@ namespace QuaneRio.Tests
                 using (RegistryKey sub = key.CreateSubKey("Sub")) sub.SetValue("", "default");
             }
             using (RegistryKey other = Registry.CurrentUser.CreateSubKey(TestKey + "Value"))
-                other.SetValue("File", "/tmp/qr_missing.dll");
+                other.SetValue("File", RunCommand);
 
             string folder = Path.Combine(Constants.BackupsFolderName, BackupHelper.GetUniqueName(Constants.BackupsFolderName));
             Directory.CreateDirectory(folder);
             BackupInfo tree = new BackupInfo(folder) { BackupType = "REG" };
             Assert.True(BackupHelper.BackupRegTree(@"HKEY_CURRENT_USER\" + TestKey, tree.NewFileFullName));
             BackupInfo value = new BackupInfo(folder) { BackupType = "REG" };
-            Assert.True(BackupHelper.BackupRegValue(@"HKEY_CURRENT_USER\" + TestKey + "Value", "File", "/tmp/qr_missing.dll", value.NewFileFullName));
+            Assert.True(BackupHelper.BackupRegValue(@"HKEY_CURRENT_USER\" + TestKey + "Value", "File", RunCommand, value.NewFileFullName));
 
             Assert.True(RegistryHelper.DeleteTree(@"HKEY_CURRENT_USER\" + TestKey));
             Assert.True(RegistryHelper.DeleteValue(@"HKEY_CURRENT_USER\" + TestKey + "Value", "File"));
             BackupHelper.SaveBackupAsZip(new List<BackupInfo> { tree, value }, folder);
+        }
+
+        /// <summary>
+        /// Spoils the data of the zip's last entry, so that reading it fails
+        /// </summary>
+        private static void Corrupt(string zipFile)
+        {
+            byte[] zip = File.ReadAllBytes(zipFile);
+            int last = zip.Length - 4;
+            while (BitConverter.ToInt32(zip, last) != 0x04034b50) last--;
+            zip[last + 30 + BitConverter.ToUInt16(zip, last + 26) + BitConverter.ToUInt16(zip, last + 28) + 5] ^= 0xFF;
+            File.WriteAllBytes(zipFile, zip);
         }
 
         [Fact]
@@ -55,6 +68,9 @@ namespace QuaneRio.Tests
         {
             try
             {
+                // a value whose backup can't be written is not backed up
+                Assert.False(BackupHelper.BackupRegValue(@"HKEY_CURRENT_USER\" + TestKey, "File", RunCommand, Path.Combine(Path.GetTempPath(), "qr_no_such_folder", "0.wngb")));
+
                 BackupAndRemoveTestKey();
                 Backup backup = Assert.Single(BackupsReader.GetValidBackupFiles(), b => b.BackupTime >= started);
                 Assert.Equal(2, backup.BackupInfos.Count);
@@ -69,7 +85,7 @@ namespace QuaneRio.Tests
                     using (RegistryKey sub = key.OpenSubKey("Sub")) Assert.Equal("default", sub.GetValue(""));
                 }
                 using (RegistryKey other = Registry.CurrentUser.OpenSubKey(TestKey + "Value"))
-                    Assert.Equal("/tmp/qr_missing.dll", other.GetValue("File"));
+                    Assert.Equal(RunCommand, other.GetValue("File"));
                 Assert.True(File.Exists(backup.FileName));
             }
             finally
@@ -85,6 +101,7 @@ namespace QuaneRio.Tests
             {
                 BackupAndRemoveTestKey();
                 string older = Assert.Single(BackupsReader.GetValidBackupFiles(), b => b.BackupTime >= started).FileName;
+                Corrupt(older);
                 Thread.Sleep(1100); // zips are named by the second
                 BackupAndRemoveTestKey();
                 string newer = Assert.Single(BackupsReader.GetValidBackupFiles(), b => b.BackupTime >= started && b.FileName != older).FileName;
@@ -97,13 +114,15 @@ namespace QuaneRio.Tests
                 List<string> names = list.Items.Cast<ListViewItem>().Select(i => i.Text).ToList();
                 Assert.True(names.IndexOf(Path.GetFileNameWithoutExtension(newer)) < names.IndexOf(Path.GetFileNameWithoutExtension(older)));
 
-                // restore the newest and delete it after
+                // restore the newest and delete it after; the corrupt older one fails, and stays
                 Get<CheckBox>(control, "chkDeleteBackupAfterRestore").Checked = true;
                 list.Items[names.IndexOf(Path.GetFileNameWithoutExtension(newer))].Checked = true;
+                list.Items[names.IndexOf(Path.GetFileNameWithoutExtension(older))].Checked = true;
                 Call(control, "btnRestoreBackup_Click", this, EventArgs.Empty);
                 WaitFor(() => !control.IsBusy);
                 Assert.NotNull(Registry.CurrentUser.OpenSubKey(TestKey));
                 Assert.False(File.Exists(newer));
+                Assert.True(File.Exists(older));
 
                 // remove the other
                 ListViewItem other = list.Items.Cast<ListViewItem>().Single(i => i.Text == Path.GetFileNameWithoutExtension(older));

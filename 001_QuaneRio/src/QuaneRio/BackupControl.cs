@@ -109,7 +109,11 @@ namespace QuaneRio
                 string fileName = Path.Combine(Constants.BackupsFolderName, item + ".zip");
                 if (File.Exists(fileName))
                 {
-                    BackupsReader.RevertBackup(fileName, deleteBackupAfterRestore);
+                    try
+                    {
+                        BackupsReader.RevertBackup(fileName, deleteBackupAfterRestore);
+                    }
+                    catch { } // RevertBackup has logged why; the other ticked backups are still restored
                 }
             }
 

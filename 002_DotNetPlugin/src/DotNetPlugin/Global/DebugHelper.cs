@@ -105,15 +105,22 @@ namespace QuaneRio.Framework
                 Logger.LogDebug("BackupRegValue : " + keyPath);
 
                 string text = string.Format("[{0}] {1} \"{2}\"=\"{3}\"",
-                    keyPath, Environment.NewLine, keyName.Length == 0 ? "@" : keyName, keyValue);
-                SaveAsReg(filePath, text);
-                return true;
+                    keyPath, Environment.NewLine, keyName.Length == 0 ? "@" : EscapeRegText(keyName), EscapeRegText(keyValue));
+                return SaveAsReg(filePath, text);
             }
             catch (Exception ex)
             {
                 Logger.LogError("BackupHelper.BackupRegValue", ex.Message, ex.StackTrace);
                 return false;
             }
+        }
+
+        /// <summary>
+        /// A text as a .reg file quotes it: \ and " behind a backslash
+        /// </summary>
+        private static string EscapeRegText(string text)
+        {
+            return text.Replace("\\", "\\\\").Replace("\"", "\\\"");
         }
 
         /// <summary>
