@@ -40,7 +40,9 @@ namespace QuaneRio.Tests
             Call(schedular, "btnCreateSchedule_Click", this, EventArgs.Empty);
 
             Call(schedular, "btnNewSchedule_Click", this, EventArgs.Empty);
-            interval.SelectedIndex = 1; // Weekly on Monday and Friday at 7:45
+            interval.SelectedIndex = 1; // Every two weeks on Monday and Friday at 7:45, from a week on
+            Get<NumericUpDown>(schedular, "numWeeklyInterval").Value = 2;
+            Get<DateTimePicker>(schedular, "dtpScheduleStartDate").Value = DateTime.Today.AddDays(7);
             Get<DateTimePicker>(schedular, "dtpScheduleStartTime").Value = DateTime.Today.AddHours(7).AddMinutes(45);
             CheckedListBox days = Get<CheckedListBox>(schedular, "lstWeeklyDayNames");
             for (int i = 0; i < days.Items.Count; i++) days.SetItemChecked(i, (string)days.Items[i] == "Monday" || (string)days.Items[i] == "Friday");
@@ -63,9 +65,34 @@ namespace QuaneRio.Tests
             Assert.Equal(new[] { "Monday", "Friday" }, Get<CheckedListBox>(schedular, "lstWeeklyDayNames").CheckedItems.Cast<string>());
             DateTime time = Get<DateTimePicker>(schedular, "dtpScheduleStartTime").Value;
             Assert.Equal(new[] { 7, 45 }, new[] { time.Hour, time.Minute });
+            Assert.Equal(2, Get<NumericUpDown>(schedular, "numWeeklyInterval").Value);
+            Assert.Equal(DateTime.Today.AddDays(7), Get<DateTimePicker>(schedular, "dtpScheduleStartDate").Value.Date);
 
             Call(schedular, "btnDeleteSchedule_Click", this, EventArgs.Empty);
             Assert.Single(new ScheduledTasks().GetTaskNames().Except(tasksBefore));
+        }
+
+        [Fact]
+        public void AChosenSchedule_ShowsItsWeekday_AndKeepsTheIdleMinutesItIsChangedTo()
+        {
+            SchedularControl schedular = NewSchedular();
+            Call(schedular, "btnNewSchedule_Click", this, EventArgs.Empty);
+            Get<ComboBox>(schedular, "cboScheduleInterval").SelectedIndex = 2; // Monthly, on the third Wednesday
+            Get<RadioButton>(schedular, "radioMonthly2").Checked = true;
+            Get<ComboBox>(schedular, "cboMonthlyDaysInterval").SelectedIndex = 2;
+            Get<ComboBox>(schedular, "cboMonthlyDaysNames").SelectedItem = "Wednesday";
+            Call(schedular, "btnCreateSchedule_Click", this, EventArgs.Empty);
+
+            schedular = NewSchedular();
+            ComboBox schedules = Get<ComboBox>(schedular, "cboSchedules");
+            schedules.SelectedItem = Assert.Single(schedules.Items.Cast<string>().Except(tasksBefore));
+            Assert.Equal("Wednesday", Get<ComboBox>(schedular, "cboMonthlyDaysNames").SelectedItem);
+
+            // the same task, now when the computer has been idle for 30 minutes
+            Get<ComboBox>(schedular, "cboScheduleInterval").SelectedIndex = 6;
+            Get<NumericUpDown>(schedular, "numIdleInterval").Value = 30;
+            Call(schedular, "btnCreateSchedule_Click", this, EventArgs.Empty);
+            Assert.Equal(30, new ScheduledTasks().OpenTask((string)schedules.SelectedItem).IdleWaitMinutes);
         }
 
         [Fact]

@@ -14,6 +14,7 @@ namespace QuaneRio.Tests
         {
             string[] plugins = null;
             string daysLeft = null;
+            Mainform[] others = Application.OpenForms.OfType<Mainform>().ToArray(); // other tests' windows
             Thread ui = new Thread(() => typeof(Mainform).Assembly.GetType("QuaneRio.Program")
                 .GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, null));
             ui.SetApartmentState(ApartmentState.STA);
@@ -25,7 +26,7 @@ namespace QuaneRio.Tests
             {
                 Assert.True(DateTime.Now < end, "the main window did not open");
                 Thread.Sleep(100);
-                form = Application.OpenForms.OfType<Mainform>().FirstOrDefault();
+                form = Application.OpenForms.OfType<Mainform>().Except(others).FirstOrDefault();
             }
             form.Invoke(new MethodInvoker(() =>
             {

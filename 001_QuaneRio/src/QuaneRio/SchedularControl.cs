@@ -119,7 +119,7 @@ namespace QuaneRio
                     {
                         dayOfTheWeek |= (DaysOfTheWeek)Enum.Parse(typeof(DaysOfTheWeek), dayName, true);
                     }
-                    trigger = new WeeklyTrigger((short)dtpScheduleStartTime.Value.Hour, (short)dtpScheduleStartTime.Value.Minute, dayOfTheWeek);
+                    trigger = new WeeklyTrigger((short)dtpScheduleStartTime.Value.Hour, (short)dtpScheduleStartTime.Value.Minute, dayOfTheWeek) { WeeksInterval = (short)numWeeklyInterval.Value };
                     break;
                 case 2: //Monthly
 
@@ -159,6 +159,10 @@ namespace QuaneRio
                     trigger = new OnIdleTrigger(); ;
                     break;
             }
+            if (cboScheduleInterval.SelectedIndex < 3) //Daily, Weekly and Monthly start on the start date
+            {
+                trigger.BeginDate = dtpScheduleStartDate.Value.Date;
+            }
 
             ScheduledTasks scheduler = new ScheduledTasks();
             Task task = scheduler.OpenTask(cboSchedules.SelectedItem.ToString());
@@ -166,6 +170,7 @@ namespace QuaneRio
             {
                 task.Triggers.Clear();
                 task.Triggers.Add(trigger);
+                task.IdleWaitMinutes = (short)numIdleInterval.Value;
                 task.Save();
                 task.Close();
             }
@@ -265,6 +270,7 @@ namespace QuaneRio
                     radioMonthly1.Checked = false;
                     dtpScheduleStartTime.Value = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, (trigger as MonthlyDOWTrigger).StartHour, (trigger as MonthlyDOWTrigger).StartMinute, 0); ;
                     cboMonthlyDaysInterval.SelectedIndex = (trigger as MonthlyDOWTrigger).WhichWeeks - 1;
+                    cboMonthlyDaysNames.SelectedItem = (trigger as MonthlyDOWTrigger).WeekDays.ToString();
                     string months = (trigger as MonthlyDOWTrigger).Months.ToString();
                     for (int i = 0; i < lstMonthlyMonthNames.Items.Count; i++)
                     {
