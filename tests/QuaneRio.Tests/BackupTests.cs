@@ -20,7 +20,7 @@ namespace QuaneRio.Tests
         {
             PutBackPreferences();
             Registry.CurrentUser.DeleteSubKeyTree(TestKey, false);
-            foreach (Backup backup in BackupsReader.GetValidBackupFiles().Where(b => b.BackupTime >= started))
+            foreach (Backup backup in BackupsProcessor.GetValidBackupFiles().Where(b => b.BackupTime >= started))
                 File.Delete(backup.FileName);
         }
 
@@ -72,10 +72,10 @@ namespace QuaneRio.Tests
                 Assert.False(BackupHelper.BackupRegValue(@"HKEY_CURRENT_USER\" + TestKey, "File", RunCommand, Path.Combine(Path.GetTempPath(), "qr_no_such_folder", "0.wngb")));
 
                 BackupAndRemoveTestKey();
-                Backup backup = Assert.Single(BackupsReader.GetValidBackupFiles(), b => b.BackupTime >= started);
+                Backup backup = Assert.Single(BackupsProcessor.GetValidBackupFiles(), b => b.BackupTime >= started);
                 Assert.Equal(2, backup.BackupInfos.Count);
 
-                Assert.True(BackupsReader.RevertBackup(backup.FileName, false));
+                Assert.True(BackupsProcessor.RevertBackup(backup.FileName, false));
 
                 using (RegistryKey key = Registry.CurrentUser.OpenSubKey(TestKey))
                 {
@@ -100,11 +100,11 @@ namespace QuaneRio.Tests
             try
             {
                 BackupAndRemoveTestKey();
-                string older = Assert.Single(BackupsReader.GetValidBackupFiles(), b => b.BackupTime >= started).FileName;
+                string older = Assert.Single(BackupsProcessor.GetValidBackupFiles(), b => b.BackupTime >= started).FileName;
                 Corrupt(older);
                 Thread.Sleep(1100); // zips are named by the second
                 BackupAndRemoveTestKey();
-                string newer = Assert.Single(BackupsReader.GetValidBackupFiles(), b => b.BackupTime >= started && b.FileName != older).FileName;
+                string newer = Assert.Single(BackupsProcessor.GetValidBackupFiles(), b => b.BackupTime >= started && b.FileName != older).FileName;
 
                 BackupControl control = new BackupControl();
                 control.CreateControl();

@@ -55,7 +55,7 @@ namespace QuaneRio.Tests
                 fonts.DeleteValue("QR Test Missing Font", false);
                 fonts.DeleteValue("QR Test Missing Font 2", false);
             }
-            foreach (Backup backup in BackupsReader.GetValidBackupFiles().Where(b => b.BackupTime >= started))
+            foreach (Backup backup in BackupsProcessor.GetValidBackupFiles().Where(b => b.BackupTime >= started))
                 File.Delete(backup.FileName);
             scan.Dispose();
         }
@@ -104,7 +104,7 @@ namespace QuaneRio.Tests
             Assert.Equal(1, shown);
             Assert.False(ValueExists(Registry.LocalMachine, FontsKey, "QR Test Missing Font"));
             Assert.True(ValueExists(Registry.CurrentUser, RunKey, "QrTestMissingRun"));
-            Assert.Single(BackupsReader.GetValidBackupFiles(), b => b.BackupTime >= started);
+            Assert.Single(BackupsProcessor.GetValidBackupFiles(), b => b.BackupTime >= started);
         }
     }
 }

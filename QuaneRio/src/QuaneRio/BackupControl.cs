@@ -54,7 +54,7 @@ namespace QuaneRio
 
         void ScanForBackups(object nullValue)
         {
-            backups = BackupsReader.GetValidBackupFiles();
+            backups = BackupsProcessor.GetValidBackupFiles();
 
             this.Invoke(new MethodInvoker(this.UpdateBackupsList));
         }
@@ -111,7 +111,7 @@ namespace QuaneRio
                 {
                     try
                     {
-                        BackupsReader.RevertBackup(fileName, deleteBackupAfterRestore);
+                        BackupsProcessor.RevertBackup(fileName, deleteBackupAfterRestore);
                     }
                     catch { } // RevertBackup has logged why; the other ticked backups are still restored
                 }

@@ -40,7 +40,7 @@ namespace QuaneRio.Framework
                 if (!Directory.Exists(folderName))
                 {
                     Directory.CreateDirectory(folderName);
-                    return (index).ToString();
+                    return index.ToString();
                 }
 
                 List<string> list = new List<string>(Directory.GetFileSystemEntries(folderName).Select(entry => Path.GetFileName(entry)));
@@ -146,7 +146,7 @@ namespace QuaneRio.Framework
             }
             catch (Exception ex)
             {
-                Logger.LogError("BackupHelper.WriteToFile", ex.Message, ex.StackTrace);
+                Logger.LogError("BackupHelper.SaveAsReg", ex.Message, ex.StackTrace);
                 return false;
             }
         }
@@ -210,7 +210,7 @@ namespace QuaneRio.Framework
         {
             try
             {
-                Logger.LogDebug("BackupFile : " + originalFilePath);
+                Logger.LogDebug("RestoreFile : " + originalFilePath);
 
                 string dirPath = Path.GetDirectoryName(originalFilePath);
                 Directory.CreateDirectory(dirPath);
@@ -224,7 +224,7 @@ namespace QuaneRio.Framework
             }
             catch (Exception ex)
             {
-                Logger.LogError("BackupHelper.BackupFile", ex.Message, ex.StackTrace);
+                Logger.LogError("BackupHelper.RestoreFile", ex.Message, ex.StackTrace);
                 return false;
             }
         }
@@ -289,40 +289,40 @@ namespace QuaneRio.Framework
                     zipEntriesList.Add(backup.NewFileFullName);
                 }
                 
-                using (ICSharpCode.SharpZipLib.Zip.ZipOutputStream ZipOutputStream =
+                using (ICSharpCode.SharpZipLib.Zip.ZipOutputStream zipStream =
                     new ICSharpCode.SharpZipLib.Zip.ZipOutputStream(File.Create(zipFilePath)))
                 {
-                    ZipOutputStream.SetLevel(5);
+                    zipStream.SetLevel(5);
 
                     foreach (string filePath in zipEntriesList)
                     {
                         // makes the FileName as a relative path,
                         // this way other computers won't have hard paths
-                        string ZipEntryName = filePath.Replace(backupsFolder, "")
+                        string entryName = filePath.Replace(backupsFolder, "")
                             .Trim(new char[2] { Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar });
-                        ICSharpCode.SharpZipLib.Zip.ZipEntry entry = new ICSharpCode.SharpZipLib.Zip.ZipEntry(ZipEntryName);
+                        ICSharpCode.SharpZipLib.Zip.ZipEntry entry = new ICSharpCode.SharpZipLib.Zip.ZipEntry(entryName);
                         entry.DateTime = DateTime.Now;
-                        ZipOutputStream.PutNextEntry(entry);
+                        zipStream.PutNextEntry(entry);
 
                         byte[] buffer = new byte[4096];
-                        using (FileStream SourceFileStream = File.OpenRead(filePath))
+                        using (FileStream sourceStream = File.OpenRead(filePath))
                         {
                             int sourceBytes;
                             do
                             {
-                                sourceBytes = SourceFileStream.Read(buffer, 0, buffer.Length);
-                                ZipOutputStream.Write(buffer, 0, sourceBytes);
+                                sourceBytes = sourceStream.Read(buffer, 0, buffer.Length);
+                                zipStream.Write(buffer, 0, sourceBytes);
                             } while (sourceBytes > 0);
                         }
                     }
-                    ZipOutputStream.Finish();
-                    ZipOutputStream.Close();
+                    zipStream.Finish();
+                    zipStream.Close();
                 }
 
             }
             catch (Exception ex)
             {
-                Logger.LogError("BackupHelper.ZipEntriesList", ex.Message, ex.StackTrace);
+                Logger.LogError("BackupHelper.ZipEntries", ex.Message, ex.StackTrace);
                 throw;
             }
         }

@@ -7,7 +7,7 @@ using QuaneRio.Logging;
 
 namespace QuaneRio.Framework
 {
-    public class BackupsReader
+    public class BackupsProcessor
     {
         /// <summary>
         /// Validates the backup files and returns a list of backup files.
@@ -108,11 +108,11 @@ namespace QuaneRio.Framework
                 if (isValidBackupFile)                  
                     File.Delete(backupFile);
                 else
-                    Logger.LogError("BackupsProcessor.DeleteAllBackups", string.Format("'{0}' is not a backup file.", backupFile), "");
+                    Logger.LogError("BackupsProcessor.DeleteBackup", string.Format("'{0}' is not a backup file.", backupFile), "");
             }
             catch (Exception ex)
             {
-                Logger.LogError("BackupsProcessor.DeleteAllBackups", ex.Message, ex.StackTrace);
+                Logger.LogError("BackupsProcessor.DeleteBackup", ex.Message, ex.StackTrace);
                 throw;
             }
         }
@@ -157,7 +157,7 @@ namespace QuaneRio.Framework
                             string fileName = Path.Combine(folderName, entry.Name);
                             if (!Path.GetFullPath(fileName).StartsWith(rootPath, StringComparison.OrdinalIgnoreCase))
                             {
-                                Logger.LogError("BackupsProcessor.BackupsProcessor", string.Format("'{0}' is outside the backup folder.", entry.Name), "");
+                                Logger.LogError("BackupsProcessor.RevertBackup", string.Format("'{0}' is outside the backup folder.", entry.Name), "");
                                 continue;
                             }
                             string directoryName = Path.GetDirectoryName(fileName);
@@ -218,7 +218,7 @@ namespace QuaneRio.Framework
                 }
                 catch (Exception ex)
                 {
-                    Logger.LogError("BackupsProcessor.BackupsProcessor", ex.Message, ex.StackTrace);
+                    Logger.LogError("BackupsProcessor.RevertBackup", ex.Message, ex.StackTrace);
                     throw;
                 }
                 finally
@@ -230,7 +230,7 @@ namespace QuaneRio.Framework
             }
             catch (Exception ex)
             {
-                Logger.LogError("BackupsProcessor.BackupsProcessor", ex.Message, ex.StackTrace);
+                Logger.LogError("BackupsProcessor.RevertBackup", ex.Message, ex.StackTrace);
                 throw;
             }
         }
