@@ -19,7 +19,7 @@ namespace QuaneRio.Plugins
         }
          
 
-        #region IPlugin Members
+        #region PluginBase Members
 
         public override void ScanNow(BackgroundWorker worker, List<CleaningInfo> items)
         {
@@ -35,21 +35,15 @@ namespace QuaneRio.Plugins
         {
             // clean each reported item
 
-            int cleaningErrors = 0;
-            bool ok;
-
             if(performBackup)
             {
-                ok = Directory.Exists(backupsFolder);
-                if(!ok) Directory.CreateDirectory(backupsFolder);
+                if(!Directory.Exists(backupsFolder)) Directory.CreateDirectory(backupsFolder);
             }
 
             foreach(CleaningInfo error in items)
             {
-                ok = error.Selected;
-                if(!ok) continue;
-                ok = error.PluginName == pluginName;
-                if(!ok) continue;
+                if(!error.Selected) continue;
+                if(error.PluginName != pluginName) continue;
 
                 BackupInfo backup = new BackupInfo(backupsFolder);
                 backup.BackupType = "REG";
@@ -58,13 +52,10 @@ namespace QuaneRio.Plugins
                 {
                     if(performBackup)
                     {
-                        ok = BackupHelper.BackupRegTree(error.KeyPath, backup.NewFileFullName);
-                        if(!ok) continue;
+                        if(!BackupHelper.BackupRegTree(error.KeyPath, backup.NewFileFullName)) continue;
                     }
 
-                    ok = RegistryHelper.DeleteTree(error.KeyPath);
-
-                    if(ok)
+                    if(RegistryHelper.DeleteTree(error.KeyPath))
                     {
                         error.IsCleaned = true;
                         backupsInfo.Add(backup);
@@ -73,7 +64,6 @@ namespace QuaneRio.Plugins
                 catch(Exception ex)
                 {
                     Logger.LogError("AppPaths.CleanNow", ex.Message, ex.StackTrace);
-                    cleaningErrors++;
                 }
             }
         }
@@ -88,19 +78,19 @@ namespace QuaneRio.Plugins
 
             try
             {
-                using(RegistryKey keyName = RegistryHelper.OpenSubKeyWithPermission(Registry.CurrentUser, "SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\App Paths", false))
+                using(RegistryKey appPathsKey = RegistryHelper.OpenSubKeyWithPermission(Registry.CurrentUser, "SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\App Paths", false))
                 {
-                    if(keyName == null) return;
+                    if(appPathsKey == null) return;
 
-                    string[] subKeys = keyName.GetSubKeyNames();
+                    string[] subKeys = appPathsKey.GetSubKeyNames();
                     if(subKeys.Length == 0) return;
 
-	                foreach(string lastSubKey in subKeys)
+	                foreach(string subKeyName in subKeys)
 	                {
                         if(worker.CancellationPending) return;
-                        if(lastSubKey.Length == 0) continue;
+                        if(subKeyName.Length == 0) continue;
 
-                        using(RegistryKey key = RegistryHelper.OpenSubKeyWithPermission(keyName, lastSubKey, false))
+                        using(RegistryKey key = RegistryHelper.OpenSubKeyWithPermission(appPathsKey, subKeyName, false))
                         {
                             if(key == null) continue;
 

@@ -16,7 +16,7 @@ namespace QuaneRio.Plugins
             errorDescription = "The server file referenced doesn't exist.";
         }
 
-        #region IPlugin Members
+        #region PluginBase Members
 
         public override void ScanNow(BackgroundWorker worker, List<CleaningInfo> items)
         {

@@ -20,7 +20,7 @@ namespace QuaneRio.Plugins
         }
          
 
-        #region IPlugin Members
+        #region PluginBase Members
 
         public override void ScanNow(BackgroundWorker worker, List<CleaningInfo> items)
         {
@@ -39,21 +39,15 @@ namespace QuaneRio.Plugins
         {
             // clean each reported item
 
-            int cleaningErrors = 0;
-            bool ok;
-
             if(performBackup)
             {
-                ok = Directory.Exists(backupsFolder);
-                if(!ok) Directory.CreateDirectory(backupsFolder);
+                if(!Directory.Exists(backupsFolder)) Directory.CreateDirectory(backupsFolder);
             }
 
             foreach(CleaningInfo error in items)
             {
-                ok = error.Selected;
-                if(!ok) continue;
-                ok = error.PluginName == pluginName;
-                if(!ok) continue;
+                if(!error.Selected) continue;
+                if(error.PluginName != pluginName) continue;
 
                 BackupInfo backup = new BackupInfo(backupsFolder);
                 backup.BackupType = "REG";
@@ -62,13 +56,10 @@ namespace QuaneRio.Plugins
                 {
                     if(performBackup)
                     {
-                        ok = BackupHelper.BackupRegTree(error.KeyPath, backup.NewFileFullName);
-                        if(!ok) continue;
+                        if(!BackupHelper.BackupRegTree(error.KeyPath, backup.NewFileFullName)) continue;
                     }
 
-                    ok = RegistryHelper.DeleteTree(error.KeyPath);
-
-                    if(ok)
+                    if(RegistryHelper.DeleteTree(error.KeyPath))
                     {
                         error.IsCleaned = true;
                         backupsInfo.Add(backup);
@@ -78,7 +69,6 @@ namespace QuaneRio.Plugins
                 catch(Exception ex)
                 {
                     Logger.LogError("EmptyRegistryKeys.CleanNow", ex.Message, ex.StackTrace);
-                    cleaningErrors++;
                 }
               }
         }
@@ -112,16 +102,16 @@ namespace QuaneRio.Plugins
                 		
                     string[] subKeys = key.GetSubKeyNames();
 
-                    foreach(string lastSubKey in subKeys)
+                    foreach(string subKeyName in subKeys)
                     {
                         //Check exceptions
-                        if(SearchExceptions.ToLower().IndexOf("|" + lastSubKey.ToLower() + "|") != -1) continue;
+                        if(SearchExceptions.ToLower().IndexOf("|" + subKeyName.ToLower() + "|") != -1) continue;
 
                         if(worker.CancellationPending) return;
 
-                        using(RegistryKey lastKey = RegistryHelper.OpenSubKeyWithPermission(key, lastSubKey, false))
+                        using(RegistryKey subKey = RegistryHelper.OpenSubKeyWithPermission(key, subKeyName, false))
                         {
-                            if(lastKey != null) ScanRegistry(lastKey, worker, regErrors);
+                            if(subKey != null) ScanRegistry(subKey, worker, regErrors);
                         }
                     }
                 }

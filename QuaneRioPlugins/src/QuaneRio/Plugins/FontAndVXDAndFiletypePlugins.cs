@@ -20,7 +20,7 @@ namespace QuaneRio.Plugins
             errorDescription = "The file referenced doesn't exist.";
         }
 
-        #region IPlugin Members
+        #region PluginBase Members
 
 
         public override void ScanNow(BackgroundWorker worker, List<CleaningInfo> items)
@@ -37,21 +37,15 @@ namespace QuaneRio.Plugins
         {
             // clean each reported item
 
-            int cleaningErrors = 0;
-            bool ok;
-
             if(performBackup)
             {
-                ok = Directory.Exists(backupsFolder);
-                if(!ok) Directory.CreateDirectory(backupsFolder);
+                if(!Directory.Exists(backupsFolder)) Directory.CreateDirectory(backupsFolder);
             }
 
             foreach(CleaningInfo error in items)
             {
-                ok = error.Selected;
-                if(!ok) continue;
-                ok = error.PluginName == pluginName;
-                if(!ok) continue;
+                if(!error.Selected) continue;
+                if(error.PluginName != pluginName) continue;
 
                 BackupInfo backup = new BackupInfo(backupsFolder);
                 backup.BackupType = "REG";
@@ -60,13 +54,10 @@ namespace QuaneRio.Plugins
                 {
                     if(performBackup)
                     {
-                        ok = BackupHelper.BackupRegValue(error.KeyPath, error.ValueName, error.ValueData, backup.NewFileFullName);
-                        if(!ok) continue;
+                        if(!BackupHelper.BackupRegValue(error.KeyPath, error.ValueName, error.ValueData, backup.NewFileFullName)) continue;
                     }
 
-					ok = RegistryHelper.DeleteValue(error.KeyPath, error.ValueName);
-
-					if(ok)
+					if(RegistryHelper.DeleteValue(error.KeyPath, error.ValueName))
 					{
 						error.IsCleaned = true;
 						backupsInfo.Add(backup);
@@ -75,7 +66,6 @@ namespace QuaneRio.Plugins
                 catch(Exception ex)
                 {
                     Logger.LogError("VXDSection.CleanNow", ex.Message, ex.StackTrace);
-                    cleaningErrors++;
                 }
             }
         }
@@ -88,32 +78,32 @@ namespace QuaneRio.Plugins
         {
             worker.ReportProgress(-1, new ScanResult(ScanItemStatus.Scanning, regErrors.Count, pluginName, "VXD Section"));
 
-            string lastKeyPath = "SOFTWARE\\Microsoft\\Windows NT\\CurrentVersion\\Drivers32";
+            string driversKeyPath = "SOFTWARE\\Microsoft\\Windows NT\\CurrentVersion\\Drivers32";
 
-            using(RegistryKey lastKey = RegistryHelper.OpenSubKeyWithPermission(Registry.LocalMachine, lastKeyPath, false))
+            using(RegistryKey driversKey = RegistryHelper.OpenSubKeyWithPermission(Registry.LocalMachine, driversKeyPath, false))
             {
 
-                if(lastKey == null) return;
+                if(driversKey == null) return;
 
-                worker.ReportProgress(-1, new ScanResult(ScanItemStatus.Scanning, regErrors.Count, pluginName, lastKey.Name));
+                worker.ReportProgress(-1, new ScanResult(ScanItemStatus.Scanning, regErrors.Count, pluginName, driversKey.Name));
 
-                string[] valuenames = lastKey.GetValueNames();
-                if(valuenames.Length == 0) return;
+                string[] valueNames = driversKey.GetValueNames();
+                if(valueNames.Length == 0) return;
 
-	            foreach(string valuename in valuenames)
+	            foreach(string valueName in valueNames)
 	            {
                     if(worker.CancellationPending) return;
-                    if(valuename.Length == 0) continue;
+                    if(valueName.Length == 0) continue;
 
-		            string path  = lastKey.GetValue(valuename, "").ToString();
+		            string path  = driversKey.GetValue(valueName, "").ToString();
                     Helpers.PrepareFileWithPath(ref path);
 
 		            if(!File.Exists(path))
 		            {
                         CleaningInfo data = new CleaningInfo(pluginName, errorDescription, "Key:{0} {1}={2}");
 
-                        data.KeyPath = lastKey.Name;
-                        data.ValueName = valuename;
+                        data.KeyPath = driversKey.Name;
+                        data.ValueName = valueName;
                         data.ValueData = path;
 
 			            regErrors.Add(data);
@@ -137,7 +127,7 @@ namespace QuaneRio.Plugins
             errorDescription = "The file referenced doesn't exist.";
         }
 
-        #region IPlugin Members
+        #region PluginBase Members
 
 
         public override void ScanNow(BackgroundWorker worker, List<CleaningInfo> items)
@@ -154,21 +144,15 @@ namespace QuaneRio.Plugins
         {
             // clean each reported item
 
-            int cleaningErrors = 0;
-            bool ok;
-
             if(performBackup)
             {
-                ok = Directory.Exists(backupsFolder);
-                if(!ok) Directory.CreateDirectory(backupsFolder);
+                if(!Directory.Exists(backupsFolder)) Directory.CreateDirectory(backupsFolder);
             }
 
             foreach(CleaningInfo error in items)
             {
-                ok = error.Selected;
-                if(!ok) continue;
-                ok = error.PluginName == pluginName;
-                if(!ok) continue;
+                if(!error.Selected) continue;
+                if(error.PluginName != pluginName) continue;
 
                 BackupInfo backup = new BackupInfo(backupsFolder);
                 backup.BackupType = "REG";
@@ -177,13 +161,10 @@ namespace QuaneRio.Plugins
                 {
                     if(performBackup)
                     {
-                        ok = BackupHelper.BackupRegTree(error.KeyPath, backup.NewFileFullName);
-                        if(!ok) continue;
+                        if(!BackupHelper.BackupRegTree(error.KeyPath, backup.NewFileFullName)) continue;
                     }
 
-					ok = RegistryHelper.DeleteTree(error.KeyPath);
-
-					if(ok)
+					if(RegistryHelper.DeleteTree(error.KeyPath))
 					{
 						error.IsCleaned = true;
 						backupsInfo.Add(backup);
@@ -191,8 +172,7 @@ namespace QuaneRio.Plugins
                 }
                 catch(Exception ex)
                 {
-                    Logger.LogError("FontEntriesPlugin.CleanNow", ex.Message, ex.StackTrace);
-                    cleaningErrors++;
+                    Logger.LogError("FileAssociations.CleanNow", ex.Message, ex.StackTrace);
                 }
             }
         }
@@ -207,58 +187,57 @@ namespace QuaneRio.Plugins
 
             string[] subkeys = Registry.ClassesRoot.GetSubKeyNames();
 
-            foreach(string key in subkeys)
+            foreach(string extension in subkeys)
             {
-                if (!key.StartsWith(".") )
+                if (!extension.StartsWith(".") )
                     continue;
                     if(worker.CancellationPending) return;
 
-                    string message = "";
+                    string fileType = "";
 
-                    if(message.Length == 0)
-                    using(RegistryKey lastKeyPath = RegistryHelper.OpenSubKeyWithPermission(Registry.CurrentUser, "Software\\Classes\\" + key, false))
+                    using(RegistryKey classKey = RegistryHelper.OpenSubKeyWithPermission(Registry.CurrentUser, "Software\\Classes\\" + extension, false))
                     {
-                        if(lastKeyPath != null)
+                        if(classKey != null)
                         {
-                            worker.ReportProgress(1, new ScanResult(ScanItemStatus.Scanning, regErrors.Count, pluginName, lastKeyPath.Name));
+                            worker.ReportProgress(1, new ScanResult(ScanItemStatus.Scanning, regErrors.Count, pluginName, classKey.Name));
 
-                            message = lastKeyPath.GetValue("", "").ToString();
+                            fileType = classKey.GetValue("", "").ToString();
                         }
                     }
 
-                    if(message.Length == 0)
-                    using(RegistryKey lastKeyPath = RegistryHelper.OpenSubKeyWithPermission(Registry.ClassesRoot, key, false))
+                    if(fileType.Length == 0)
+                    using(RegistryKey classKey = RegistryHelper.OpenSubKeyWithPermission(Registry.ClassesRoot, extension, false))
                     {
-                        if(lastKeyPath != null)
+                        if(classKey != null)
                         {
-                            worker.ReportProgress(1, new ScanResult(ScanItemStatus.Scanning, regErrors.Count, pluginName, lastKeyPath.Name));
+                            worker.ReportProgress(1, new ScanResult(ScanItemStatus.Scanning, regErrors.Count, pluginName, classKey.Name));
 
-                            message = lastKeyPath.GetValue("", "").ToString();
+                            fileType = classKey.GetValue("", "").ToString();
                         }
                     }
 
-                    string strCommand = "";
-                    if(message != "")
+                    string command = "";
+                    if(fileType != "")
                     {
-                        using(RegistryKey lastKeyPath = RegistryHelper.OpenSubKeyWithPermission(Registry.CurrentUser, "Software\\Classes\\" + message + "\\shell\\open\\command\\", false))
+                        using(RegistryKey commandKey = RegistryHelper.OpenSubKeyWithPermission(Registry.CurrentUser, "Software\\Classes\\" + fileType + "\\shell\\open\\command\\", false))
                         {
-                            if(lastKeyPath != null)
+                            if(commandKey != null)
                             {
-                                worker.ReportProgress(1, new ScanResult(ScanItemStatus.Scanning, regErrors.Count, pluginName, lastKeyPath.Name));
-                                strCommand  = lastKeyPath.GetValue("", "").ToString();
+                                worker.ReportProgress(1, new ScanResult(ScanItemStatus.Scanning, regErrors.Count, pluginName, commandKey.Name));
+                                command  = commandKey.GetValue("", "").ToString();
                             }
                         }
-                        using(RegistryKey lastKeyPath = RegistryHelper.OpenSubKeyWithPermission(Registry.ClassesRoot, message + "\\shell\\open\\command\\", false))
+                        using(RegistryKey commandKey = RegistryHelper.OpenSubKeyWithPermission(Registry.ClassesRoot, fileType + "\\shell\\open\\command\\", false))
                         {
-                            if(lastKeyPath != null)
+                            if(commandKey != null)
                             {
-                                worker.ReportProgress(1, new ScanResult(ScanItemStatus.Scanning, regErrors.Count, pluginName, lastKeyPath.Name));
-                                strCommand = lastKeyPath.GetValue("", "").ToString();
+                                worker.ReportProgress(1, new ScanResult(ScanItemStatus.Scanning, regErrors.Count, pluginName, commandKey.Name));
+                                command = commandKey.GetValue("", "").ToString();
                             }
                         }
-                        if(strCommand.Length > 0)
+                        if(command.Length > 0)
                         {
-                            string path = strCommand;
+                            string path = command;
 
                             if(path.ToLower().StartsWith( "rundll32 "))
                                 continue;
@@ -270,8 +249,8 @@ namespace QuaneRio.Plugins
                                 if(worker.CancellationPending) return;
                                 CleaningInfo data = new CleaningInfo(pluginName, errorDescription, "Key:{0} {2}");
 
-                                data.KeyPath = "HKEY_CLASSES_ROOT\\" + key;
-                                data.ValueName = message;
+                                data.KeyPath = "HKEY_CLASSES_ROOT\\" + extension;
+                                data.ValueName = fileType;
                                 data.ValueData = path;
 
                                 regErrors.Add(data);
@@ -296,7 +275,7 @@ namespace QuaneRio.Plugins
             errorDescription = "The file referenced doesnot exist.";
         }
 
-        #region IPlugin Members
+        #region PluginBase Members
 
 
         public override void ScanNow(BackgroundWorker worker, List<CleaningInfo> items)
@@ -315,21 +294,15 @@ namespace QuaneRio.Plugins
         {
             // clean each reported item
 
-            int cleaningErrors = 0;
-            bool ok;
-
             if(performBackup)
             {
-                ok = Directory.Exists(backupsFolder);
-                if(!ok) Directory.CreateDirectory(backupsFolder);
+                if(!Directory.Exists(backupsFolder)) Directory.CreateDirectory(backupsFolder);
             }
 
             foreach(CleaningInfo error in items)
             {
-                ok = error.Selected;
-                if(!ok) continue;
-                ok = error.PluginName == pluginName;
-                if(!ok) continue;
+                if(!error.Selected) continue;
+                if(error.PluginName != pluginName) continue;
 
                 BackupInfo backup = new BackupInfo(backupsFolder);
                 backup.BackupType = "REG";
@@ -338,13 +311,10 @@ namespace QuaneRio.Plugins
                 {
                     if(performBackup)
                     {
-                        ok = BackupHelper.BackupRegValue(error.KeyPath, error.ValueName, error.ValueData, backup.NewFileFullName);
-                        if(!ok) continue;
+                        if(!BackupHelper.BackupRegValue(error.KeyPath, error.ValueName, error.ValueData, backup.NewFileFullName)) continue;
                     }
 
-                    ok = RegistryHelper.DeleteValue(error.KeyPath, error.ValueName);
-
-                    if(ok)
+                    if(RegistryHelper.DeleteValue(error.KeyPath, error.ValueName))
                     {
                         error.IsCleaned = true;
                         backupsInfo.Add(backup);
@@ -352,8 +322,7 @@ namespace QuaneRio.Plugins
                 }
                 catch(Exception ex)
                 {
-                    Logger.LogError("EmptyRegistryKeys.CleanNow", ex.Message, ex.StackTrace);
-                    cleaningErrors++;
+                    Logger.LogError("FilePathReferences.CleanNow", ex.Message, ex.StackTrace);
                 }
             }
         }
@@ -377,23 +346,23 @@ namespace QuaneRio.Plugins
 
                 if(key.GetValueKind(valueName) == RegistryValueKind.String)
                 {
-                    string res = key.GetValue(valueName, "").ToString();
+                    string value = key.GetValue(valueName, "").ToString();
 
-                    if(res.Length < 3) continue;
+                    if(value.Length < 3) continue;
 
                     // drive:\
 
-                    if(char.IsLetter(res[0]) && res[1] == Path.VolumeSeparatorChar && res[2] == Path.DirectorySeparatorChar)
+                    if(char.IsLetter(value[0]) && value[1] == Path.VolumeSeparatorChar && value[2] == Path.DirectorySeparatorChar)
                     {
-                        Helpers.PrepareFileWithPath(ref res);
+                        Helpers.PrepareFileWithPath(ref value);
                             
-                        if(!File.Exists(res) && !Directory.Exists(res))
+                        if(!File.Exists(value) && !Directory.Exists(value))
                         {
                             CleaningInfo data = new CleaningInfo(pluginName, errorDescription, "Key: {0} {1}={2}");
                             
                             data.KeyPath = key.Name;
                             data.ValueName = valueName;
-                            data.ValueData = res;
+                            data.ValueData = value;
                                
                             regErrors.Add(data);
                         }
@@ -406,13 +375,13 @@ namespace QuaneRio.Plugins
 
             for(int i=0;i<subKeys.Length;i++)
             {
-                string lastSubKey = subKeys[i];
+                string subKeyName = subKeys[i];
 
                 if(worker.CancellationPending) return;
 
-                using(RegistryKey lastKey = RegistryHelper.OpenSubKeyWithPermission(key, lastSubKey, false))
+                using(RegistryKey subKey = RegistryHelper.OpenSubKeyWithPermission(key, subKeyName, false))
                 {
-                    if(lastKey != null) ScanRegistry(lastKey, worker, regErrors);
+                    if(subKey != null) ScanRegistry(subKey, worker, regErrors);
                 }
             }
         }
@@ -432,7 +401,7 @@ namespace QuaneRio.Plugins
             errorDescription = "The font file referenced doesn't exist.";
         }
 
-        #region IPlugin Members
+        #region PluginBase Members
 
         public override void ScanNow(BackgroundWorker worker, List<CleaningInfo> items)
         {

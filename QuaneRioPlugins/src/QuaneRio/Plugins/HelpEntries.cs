@@ -16,7 +16,7 @@ namespace QuaneRio.Plugins
             errorDescription = "The help file referenced doesn't exist.";
         }
 
-        #region IPlugin Members
+        #region PluginBase Members
 
         public override void ScanNow(BackgroundWorker worker, List<CleaningInfo> items)
         {

@@ -18,7 +18,7 @@ namespace QuaneRio.Plugins
             errorDescription = "The target of the shortcut doesn't exist.";
         }
 
-        #region IPlugin Members
+        #region PluginBase Members
 
         public override void ScanNow(BackgroundWorker worker, List<CleaningInfo> items)
         {

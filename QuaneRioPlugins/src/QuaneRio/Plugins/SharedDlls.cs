@@ -15,7 +15,7 @@ namespace QuaneRio.Plugins
             errorDescription = "The shared file referenced doesn't exist.";
         }
 
-        #region IPlugin Members
+        #region PluginBase Members
 
         public override void ScanNow(BackgroundWorker worker, List<CleaningInfo> items)
         {

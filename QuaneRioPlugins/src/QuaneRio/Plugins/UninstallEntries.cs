@@ -17,7 +17,7 @@ namespace QuaneRio.Plugins
             errorDescription = "The uninstaller referenced doesn't exist.";
         }
 
-        #region IPlugin Members
+        #region PluginBase Members
 
         public override void ScanNow(BackgroundWorker worker, List<CleaningInfo> items)
         {
