@@ -26,7 +26,7 @@ namespace QuaneRio
 		private System.Windows.Forms.Label lblLicenseRegistered;
 		private System.Windows.Forms.Label lblCopyRight;
 		private System.Windows.Forms.Button btnRenewLicense;
-		private System.Windows.Forms.Button lblGetLicenseKey;
+		private System.Windows.Forms.Button btnGetLicenseKey;
 
 		public AboutControl()
 		{
@@ -46,7 +46,7 @@ namespace QuaneRio
 			btnRenewLicense.Text = LangManager.Instance.GetTranslation("registerControl.btnRenewLicense", "Renew License"); 
 			lblLicenseRegistered.Text = LangManager.Instance.GetTranslation("registerControl.lblLicenseRegistered", "Your RegCure License has been registered."); 
 			lblCopyRight.Text = LangManager.Instance.GetTranslation("registerControl.lblCopyRight", "(c) Copyrights Reserved"); 
-			lblGetLicenseKey.Text = LangManager.Instance.GetTranslation("registerControl.btnGetLicenseKey", "Get License Key"); 
+			btnGetLicenseKey.Text = LangManager.Instance.GetTranslation("registerControl.btnGetLicenseKey", "Get License Key"); 
 		}
 
 		/// <summary>
@@ -116,7 +116,7 @@ namespace QuaneRio
 			this.lblAboutTitle = new QuaneRio.Controls.MultiFontLabel();
 			this.tabRegister = new QuaneRio.Controls.CustomTabControl();
 			this.tpRegister = new System.Windows.Forms.TabPage();
-			this.lblGetLicenseKey = new System.Windows.Forms.Button();
+			this.btnGetLicenseKey = new System.Windows.Forms.Button();
 			this.txtLicenseKey = new System.Windows.Forms.TextBox();
 			this.lblMessage = new System.Windows.Forms.Label();
 			this.lblDaysLeft = new System.Windows.Forms.Label();
@@ -157,7 +157,7 @@ namespace QuaneRio
 			// tpRegister
 			// 
 			this.tpRegister.BackColor = System.Drawing.Color.White;
-			this.tpRegister.Controls.Add(this.lblGetLicenseKey);
+			this.tpRegister.Controls.Add(this.btnGetLicenseKey);
 			this.tpRegister.Controls.Add(this.txtLicenseKey);
 			this.tpRegister.Controls.Add(this.lblMessage);
 			this.tpRegister.Controls.Add(this.lblDaysLeft);
@@ -260,18 +260,18 @@ namespace QuaneRio
 			this.lblCopyRight.TabIndex = 51;
 			this.lblCopyRight.Text = "(c) Copyrights Reserved";
 			// 
-			// lblGetLicenseKey
+			// btnGetLicenseKey
 			// 
-			this.lblGetLicenseKey.BackColor = System.Drawing.Color.OliveDrab;
-			this.lblGetLicenseKey.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-			this.lblGetLicenseKey.ForeColor = System.Drawing.Color.White;
-			this.lblGetLicenseKey.Location = new System.Drawing.Point(396, 140);
-			this.lblGetLicenseKey.Name = "lblGetLicenseKey";
-			this.lblGetLicenseKey.Size = new System.Drawing.Size(136, 29);
-			this.lblGetLicenseKey.TabIndex = 53;
-			this.lblGetLicenseKey.Text = "Get License Key";
-			this.lblGetLicenseKey.UseVisualStyleBackColor = false;
-			this.lblGetLicenseKey.Click += new System.EventHandler(this.lblGetLicenseKey_Click);
+			this.btnGetLicenseKey.BackColor = System.Drawing.Color.OliveDrab;
+			this.btnGetLicenseKey.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+			this.btnGetLicenseKey.ForeColor = System.Drawing.Color.White;
+			this.btnGetLicenseKey.Location = new System.Drawing.Point(396, 140);
+			this.btnGetLicenseKey.Name = "btnGetLicenseKey";
+			this.btnGetLicenseKey.Size = new System.Drawing.Size(136, 29);
+			this.btnGetLicenseKey.TabIndex = 53;
+			this.btnGetLicenseKey.Text = "Get License Key";
+			this.btnGetLicenseKey.UseVisualStyleBackColor = false;
+			this.btnGetLicenseKey.Click += new System.EventHandler(this.btnGetLicenseKey_Click);
 			// 
 			// AboutControl
 			// 
@@ -304,7 +304,7 @@ namespace QuaneRio
 			Process.Start( LangManager.Instance.GetTranslation( "RegisterPage" , "www.product-site.example/registrar" ));
 		}
 
-		private void lblGetLicenseKey_Click(object sender, EventArgs e)
+		private void btnGetLicenseKey_Click(object sender, EventArgs e)
 		{
 			Process.Start( LangManager.Instance.GetTranslation( "RegisterPage" , "www.product-site.example/registrar" ));
 		}

@@ -152,7 +152,7 @@ namespace QuaneRio
         }
         #endregion
 
-        #region Census · Registration · Licensing
+        #region Registration and Licensing
         public bool IsRegistered
         {
             get { return isRegistered; }

@@ -72,7 +72,7 @@ namespace QuaneRio
             // 
             this.lblSearchingBackups.BackColor = System.Drawing.Color.Transparent;
             this.lblSearchingBackups.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.lblSearchingBackups.Image = global::QuaneRio.Properties.Resources._343;
+            this.lblSearchingBackups.Image = global::QuaneRio.Properties.Resources.Loading;
             this.lblSearchingBackups.Location = new System.Drawing.Point(0, 0);
             this.lblSearchingBackups.Name = "lblSearchingBackups";
             this.lblSearchingBackups.Size = new System.Drawing.Size(704, 341);
@@ -216,7 +216,7 @@ namespace QuaneRio
             // 
             this.lblRestoringBackups.BackColor = System.Drawing.Color.Transparent;
             this.lblRestoringBackups.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.lblRestoringBackups.Image = global::QuaneRio.Properties.Resources._343;
+            this.lblRestoringBackups.Image = global::QuaneRio.Properties.Resources.Loading;
             this.lblRestoringBackups.Location = new System.Drawing.Point(0, 0);
             this.lblRestoringBackups.Name = "lblRestoringBackups";
             this.lblRestoringBackups.Size = new System.Drawing.Size(704, 341);

@@ -914,7 +914,7 @@ namespace QuaneRio
             // 
             this.lblPleaseWait.BackColor = System.Drawing.Color.Transparent;
             this.lblPleaseWait.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.lblPleaseWait.Image = global::QuaneRio.Properties.Resources._343;
+            this.lblPleaseWait.Image = global::QuaneRio.Properties.Resources.Loading;
             this.lblPleaseWait.Location = new System.Drawing.Point(0, 0);
             this.lblPleaseWait.Name = "lblPleaseWait";
             this.lblPleaseWait.Size = new System.Drawing.Size(704, 319);

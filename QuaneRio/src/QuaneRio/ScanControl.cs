@@ -296,7 +296,7 @@ namespace QuaneRio
                 foreach (PluginBase b in AppInstance.Instance.PluginsToScan)
                 {
                     if (b.Selected)
-                        b.ScanNow(sender as System.ComponentModel.BackgroundWorker, AppInstance.Instance.ItemsToClean);
+                        b.ScanNow(worker, AppInstance.Instance.ItemsToClean);
                 }
             }
             else
@@ -308,7 +308,7 @@ namespace QuaneRio
                 }
 
                 bool saveRegistryBackups = true;
-                string zipFile = Path.Combine(Constants.BackupsFolderName, BackupHelper.GetUniqueName(Constants.BackupsFolderName));
+                string backupFolder = Path.Combine(Constants.BackupsFolderName, BackupHelper.GetUniqueName(Constants.BackupsFolderName));
                 List<BackupInfo> backups = new List<BackupInfo>();
 
                 foreach (PluginBase b in AppInstance.Instance.PluginsToScan)
@@ -322,13 +322,13 @@ namespace QuaneRio
                             continue;
                         }
 
-                        b.CleanNow(sender as System.ComponentModel.BackgroundWorker, AppInstance.Instance.ItemsToClean, saveRegistryBackups, zipFile, backups);
+                        b.CleanNow(worker, AppInstance.Instance.ItemsToClean, saveRegistryBackups, backupFolder, backups);
                     }
                 }
 
                 if (saveRegistryBackups)
                 {
-                    BackupHelper.SaveBackupAsZip(backups, zipFile);
+                    BackupHelper.SaveBackupAsZip(backups, backupFolder);
                 }
             }
         }

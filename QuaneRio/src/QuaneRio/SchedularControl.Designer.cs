@@ -19,7 +19,7 @@ namespace QuaneRio
             this.tpFindSchedules = new System.Windows.Forms.TabPage();
             this.lblSearchingScheduleTasks = new System.Windows.Forms.Label();
             this.tpCreateSchedule = new System.Windows.Forms.TabPage();
-            this.lblSchedulatTitle = new QuaneRio.Controls.MultiFontLabel();
+            this.lblSchedularTitle = new QuaneRio.Controls.MultiFontLabel();
             this.btnDeleteSchedule = new System.Windows.Forms.Button();
             this.btnNewSchedule = new System.Windows.Forms.Button();
             this.roundPanel1 = new QuaneRio.Controls.RoundPanel();
@@ -27,7 +27,7 @@ namespace QuaneRio
             this.tabScheduleInterval = new QuaneRio.Controls.CustomTabControl();
             this.tabPage1 = new System.Windows.Forms.TabPage();
             this.label7 = new System.Windows.Forms.Label();
-            this.dtpDailyInterval = new System.Windows.Forms.NumericUpDown();
+            this.numDailyInterval = new System.Windows.Forms.NumericUpDown();
             this.label8 = new System.Windows.Forms.Label();
             this.label9 = new System.Windows.Forms.Label();
             this.tabPage2 = new System.Windows.Forms.TabPage();
@@ -72,7 +72,7 @@ namespace QuaneRio
             this.roundPanel1.SuspendLayout();
             this.tabScheduleInterval.SuspendLayout();
             this.tabPage1.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.dtpDailyInterval)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numDailyInterval)).BeginInit();
             this.tabPage2.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.numWeeklyInterval)).BeginInit();
             this.tabPage3.SuspendLayout();
@@ -113,7 +113,7 @@ namespace QuaneRio
             // 
             this.lblSearchingScheduleTasks.BackColor = System.Drawing.Color.Transparent;
             this.lblSearchingScheduleTasks.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.lblSearchingScheduleTasks.Image = QuaneRio.Properties.Resources._343;
+            this.lblSearchingScheduleTasks.Image = QuaneRio.Properties.Resources.Loading;
             this.lblSearchingScheduleTasks.Location = new System.Drawing.Point(3, 3);
             this.lblSearchingScheduleTasks.Name = "lblSearchingScheduleTasks";
             this.lblSearchingScheduleTasks.Size = new System.Drawing.Size(698, 317);
@@ -124,7 +124,7 @@ namespace QuaneRio
             // tpCreateSchedule
             // 
             this.tpCreateSchedule.BackColor = System.Drawing.Color.Transparent;
-            this.tpCreateSchedule.Controls.Add(this.lblSchedulatTitle);
+            this.tpCreateSchedule.Controls.Add(this.lblSchedularTitle);
             this.tpCreateSchedule.Controls.Add(this.btnDeleteSchedule);
             this.tpCreateSchedule.Controls.Add(this.btnNewSchedule);
             this.tpCreateSchedule.Controls.Add(this.roundPanel1);
@@ -137,15 +137,15 @@ namespace QuaneRio
             this.tpCreateSchedule.TabIndex = 1;
             this.tpCreateSchedule.Text = "Create Schedules";
             // 
-            // lblSchedulatTitle
+            // lblSchedularTitle
             // 
-            this.lblSchedulatTitle.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblSchedulatTitle.ForeColor = System.Drawing.Color.MidnightBlue;
-            this.lblSchedulatTitle.Location = new System.Drawing.Point(28, 3);
-            this.lblSchedulatTitle.Name = "lblSchedulatTitle";
-            this.lblSchedulatTitle.Size = new System.Drawing.Size(422, 16);
-            this.lblSchedulatTitle.TabIndex = 25;
-            this.lblSchedulatTitle.Text = "Create Scheduled Tasks|to AutoClean your PC";
+            this.lblSchedularTitle.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblSchedularTitle.ForeColor = System.Drawing.Color.MidnightBlue;
+            this.lblSchedularTitle.Location = new System.Drawing.Point(28, 3);
+            this.lblSchedularTitle.Name = "lblSchedularTitle";
+            this.lblSchedularTitle.Size = new System.Drawing.Size(422, 16);
+            this.lblSchedularTitle.TabIndex = 25;
+            this.lblSchedularTitle.Text = "Create Scheduled Tasks|to AutoClean your PC";
             // 
             // btnDeleteSchedule
             // 
@@ -232,7 +232,7 @@ namespace QuaneRio
             // 
             this.tabPage1.BackColor = System.Drawing.Color.White;
             this.tabPage1.Controls.Add(this.label7);
-            this.tabPage1.Controls.Add(this.dtpDailyInterval);
+            this.tabPage1.Controls.Add(this.numDailyInterval);
             this.tabPage1.Controls.Add(this.label8);
             this.tabPage1.Controls.Add(this.label9);
             this.tabPage1.Location = new System.Drawing.Point(4, 5);
@@ -251,23 +251,23 @@ namespace QuaneRio
             this.label7.TabIndex = 21;
             this.label7.Text = "day(s)";
             // 
-            // dtpDailyInterval
+            // numDailyInterval
             // 
-            this.dtpDailyInterval.Location = new System.Drawing.Point(91, 57);
-            this.dtpDailyInterval.Maximum = new decimal(new int[] {
+            this.numDailyInterval.Location = new System.Drawing.Point(91, 57);
+            this.numDailyInterval.Maximum = new decimal(new int[] {
             9999,
             0,
             0,
             0});
-            this.dtpDailyInterval.Minimum = new decimal(new int[] {
+            this.numDailyInterval.Minimum = new decimal(new int[] {
             1,
             0,
             0,
             0});
-            this.dtpDailyInterval.Name = "dtpDailyInterval";
-            this.dtpDailyInterval.Size = new System.Drawing.Size(67, 20);
-            this.dtpDailyInterval.TabIndex = 20;
-            this.dtpDailyInterval.Value = new decimal(new int[] {
+            this.numDailyInterval.Name = "numDailyInterval";
+            this.numDailyInterval.Size = new System.Drawing.Size(67, 20);
+            this.numDailyInterval.TabIndex = 20;
+            this.numDailyInterval.Value = new decimal(new int[] {
             1,
             0,
             0,
@@ -686,7 +686,7 @@ namespace QuaneRio
             // 
             this.lblCreatingSchedule.BackColor = System.Drawing.Color.White;
             this.lblCreatingSchedule.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.lblCreatingSchedule.Image = QuaneRio.Properties.Resources._343;
+            this.lblCreatingSchedule.Image = QuaneRio.Properties.Resources.Loading;
             this.lblCreatingSchedule.Location = new System.Drawing.Point(0, 0);
             this.lblCreatingSchedule.Name = "lblCreatingSchedule";
             this.lblCreatingSchedule.Size = new System.Drawing.Size(704, 323);
@@ -711,7 +711,7 @@ namespace QuaneRio
             this.tabScheduleInterval.ResumeLayout(false);
             this.tabPage1.ResumeLayout(false);
             this.tabPage1.PerformLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.dtpDailyInterval)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numDailyInterval)).EndInit();
             this.tabPage2.ResumeLayout(false);
             this.tabPage2.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.numWeeklyInterval)).EndInit();
@@ -750,7 +750,7 @@ namespace QuaneRio
         private System.Windows.Forms.TabPage tabPage5;
         private System.Windows.Forms.TabPage tabPage6;
         private System.Windows.Forms.Label label7;
-        private System.Windows.Forms.NumericUpDown dtpDailyInterval;
+        private System.Windows.Forms.NumericUpDown numDailyInterval;
         private System.Windows.Forms.Label label8;
         private System.Windows.Forms.Label label9;
         private System.Windows.Forms.CheckedListBox lstWeeklyDayNames;
@@ -778,6 +778,6 @@ namespace QuaneRio
         private System.Windows.Forms.Button btnDeleteSchedule;
         private System.Windows.Forms.Button btnNewSchedule;
         private System.Windows.Forms.Button btnCreateSchedule;
-        private QuaneRio.Controls.MultiFontLabel lblSchedulatTitle;
+        private QuaneRio.Controls.MultiFontLabel lblSchedularTitle;
     }
 }

@@ -18,14 +18,14 @@ namespace QuaneRio
         {
             InitializeComponent();
 
-            lblSchedulatTitle.ForeColors.AddRange(new Color[] { Color.Black, Color.Black });
-            lblSchedulatTitle.FontIsBold.AddRange(new bool[] { true, false });
+            lblSchedularTitle.ForeColors.AddRange(new Color[] { Color.Black, Color.Black });
+            lblSchedularTitle.FontIsBold.AddRange(new bool[] { true, false });
             lstWeeklyDayNames.Items.AddRange(Enum.GetNames(typeof(DaysOfTheWeek)));
             lstMonthlyMonthNames.Items.AddRange(Enum.GetNames(typeof(MonthsOfTheYear)));
             cboMonthlyDaysNames.Items.AddRange(Enum.GetNames(typeof(DaysOfTheWeek)));
 
             lblSearchingScheduleTasks.Text = string.Format("{0}{0}{0}{0}{1}",Environment.NewLine,LangManager.Instance.GetTranslation("schedularControl.lblSearchingScheduleTasks", "Please Wait. Searching for Scheduled Tasks...")) ;
-            lblSchedulatTitle.Text = LangManager.Instance.GetTranslation("schedularControl.lblSchedulatTitle", "Create Scheduled Tasks|to AutoClean your PC");
+            lblSchedularTitle.Text = LangManager.Instance.GetTranslation("schedularControl.lblSchedulatTitle", "Create Scheduled Tasks|to AutoClean your PC");
             btnDeleteSchedule.Text = LangManager.Instance.GetTranslation("schedularControl.btnDeleteSchedule", "Delete");
             btnNewSchedule.Text = LangManager.Instance.GetTranslation("schedularControl.btnNewSchedule", "Create New Schedule");
             btnCreateSchedule.Text = LangManager.Instance.GetTranslation("schedularControl.btnCreateSchedule", "Create Schedule");
@@ -106,7 +106,7 @@ namespace QuaneRio
             switch (cboScheduleInterval.SelectedIndex)
             {
                 case 0: //Daily
-                    trigger = new DailyTrigger((short)dtpScheduleStartTime.Value.Hour, (short)dtpScheduleStartTime.Value.Minute, (short)dtpDailyInterval.Value);
+                    trigger = new DailyTrigger((short)dtpScheduleStartTime.Value.Hour, (short)dtpScheduleStartTime.Value.Minute, (short)numDailyInterval.Value);
                     break;
                 case 1: //Weekly
                     if (lstWeeklyDayNames.CheckedItems.Count == 0)
@@ -146,17 +146,17 @@ namespace QuaneRio
                     break;
                 case 3: //Once
                     trigger = new RunOnceTrigger(new DateTime(
-                        dtpOnce.Value.Date.Year, dtpOnce.Value.Date.Date.Month, dtpOnce.Value.Date.Date.Day,
+                        dtpOnce.Value.Year, dtpOnce.Value.Month, dtpOnce.Value.Day,
                         dtpScheduleStartTime.Value.Hour, dtpScheduleStartTime.Value.Minute, dtpScheduleStartTime.Value.Second));
                     break;
                 case 4: //At System Startup
-                    trigger = new OnSystemStartTrigger(); ;
+                    trigger = new OnSystemStartTrigger();
                     break;
                 case 5: //At Logon
-                    trigger = new OnLogonTrigger(); ;
+                    trigger = new OnLogonTrigger();
                     break;
                 case 6: //When Idle
-                    trigger = new OnIdleTrigger(); ;
+                    trigger = new OnIdleTrigger();
                     break;
             }
             if (cboScheduleInterval.SelectedIndex < 3) //Daily, Weekly and Monthly start on the start date
@@ -238,14 +238,14 @@ namespace QuaneRio
                 if (trigger is DailyTrigger)
                 {
                     cboScheduleInterval.SelectedIndex = 0;
-                    dtpDailyInterval.Value = (trigger as DailyTrigger).DaysInterval;
+                    numDailyInterval.Value = (trigger as DailyTrigger).DaysInterval;
                     dtpScheduleStartTime.Value = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, (trigger as DailyTrigger).StartHour, (trigger as DailyTrigger).StartMinute, 0);
                 }
                 if (trigger is WeeklyTrigger)
                 {
                     cboScheduleInterval.SelectedIndex = 1;
                     numWeeklyInterval.Value = (trigger as WeeklyTrigger).WeeksInterval;
-                    dtpScheduleStartTime.Value = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, (trigger as WeeklyTrigger).StartHour, (trigger as WeeklyTrigger).StartMinute, 0); ;
+                    dtpScheduleStartTime.Value = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, (trigger as WeeklyTrigger).StartHour, (trigger as WeeklyTrigger).StartMinute, 0);
                     string weekdays = (trigger as WeeklyTrigger).WeekDays.ToString();
                     for (int i = 0; i < lstWeeklyDayNames.Items.Count; i++)
                     {
@@ -256,7 +256,7 @@ namespace QuaneRio
                 {
                     cboScheduleInterval.SelectedIndex = 2;
                     radioMonthly1.Checked = true;
-                    dtpScheduleStartTime.Value = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, (trigger as MonthlyTrigger).StartHour, (trigger as MonthlyTrigger).StartMinute, 0); ;
+                    dtpScheduleStartTime.Value = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, (trigger as MonthlyTrigger).StartHour, (trigger as MonthlyTrigger).StartMinute, 0);
                     numMonthlyInterval.Value = (trigger as MonthlyTrigger).Days[0];
                     string months = (trigger as MonthlyTrigger).Months.ToString();
                     for (int i = 0; i < lstMonthlyMonthNames.Items.Count; i++)
@@ -268,7 +268,7 @@ namespace QuaneRio
                 {
                     cboScheduleInterval.SelectedIndex = 2;
                     radioMonthly1.Checked = false;
-                    dtpScheduleStartTime.Value = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, (trigger as MonthlyDOWTrigger).StartHour, (trigger as MonthlyDOWTrigger).StartMinute, 0); ;
+                    dtpScheduleStartTime.Value = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, (trigger as MonthlyDOWTrigger).StartHour, (trigger as MonthlyDOWTrigger).StartMinute, 0);
                     cboMonthlyDaysInterval.SelectedIndex = (trigger as MonthlyDOWTrigger).WhichWeeks - 1;
                     cboMonthlyDaysNames.SelectedItem = (trigger as MonthlyDOWTrigger).WeekDays.ToString();
                     string months = (trigger as MonthlyDOWTrigger).Months.ToString();
@@ -280,7 +280,7 @@ namespace QuaneRio
                 if (trigger is RunOnceTrigger)
                 {
                     cboScheduleInterval.SelectedIndex = 3;
-                    dtpScheduleStartTime.Value = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, (trigger as RunOnceTrigger).StartHour, (trigger as RunOnceTrigger).StartMinute, 0); ;
+                    dtpScheduleStartTime.Value = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, (trigger as RunOnceTrigger).StartHour, (trigger as RunOnceTrigger).StartMinute, 0);
                     dtpOnce.Value = (trigger as RunOnceTrigger).BeginDate;
                 }
                 if (trigger is OnSystemStartTrigger)

@@ -26,6 +26,6 @@ namespace QuaneRio.Properties
         internal static Bitmap MinimizeHot { get { return (Bitmap)ResourceManager.GetObject("MinimizeHot"); } }
         internal static Bitmap MinimizePressed { get { return (Bitmap)ResourceManager.GetObject("MinimizePressed"); } }
         internal static Bitmap quanerioscanicon { get { return (Bitmap)ResourceManager.GetObject("quanerioscanicon"); } }
-        internal static Bitmap _343 { get { return (Bitmap)ResourceManager.GetObject("_343"); } }
+        internal static Bitmap Loading { get { return (Bitmap)ResourceManager.GetObject("Loading"); } }
     }
 }
