@@ -25,19 +25,19 @@ namespace QuaneRio.Framework
             {
                 try
                 {
-                    using (ZipInputStream zos = new ZipInputStream(File.OpenRead(file)))
+                    using (ZipInputStream zipStream = new ZipInputStream(File.OpenRead(file)))
                     {
-                        ZipEntry entry = zos.GetNextEntry();
+                        ZipEntry entry = zipStream.GetNextEntry();
                         if (entry != null && entry.IsFile && entry.Name == "Backup.info")
                         {
                             StringBuilder sb = new StringBuilder();
 
                             byte[] buffer = new byte[4096];
-                            int bufferLen = zos.Read(buffer, 0, buffer.Length);
+                            int bufferLen = zipStream.Read(buffer, 0, buffer.Length);
                             while (bufferLen > 0)
                             {
                                 sb.Append(Encoding.ASCII.GetString(buffer, 0, bufferLen));
-                                bufferLen = zos.Read(buffer, 0, buffer.Length);
+                                bufferLen = zipStream.Read(buffer, 0, buffer.Length);
                             }
                             Backup backup = new Backup(sb.ToString());
                             backup.FileName = file;
@@ -70,9 +70,9 @@ namespace QuaneRio.Framework
                 {
                     bool isValidBackupFile = false;
 
-                    using (ZipInputStream zos = new ZipInputStream(File.OpenRead(file)))
+                    using (ZipInputStream zipStream = new ZipInputStream(File.OpenRead(file)))
                     {
-                        ZipEntry entry = zos.GetNextEntry();
+                        ZipEntry entry = zipStream.GetNextEntry();
                         if (entry != null && entry.IsFile && entry.Name == "Backup.info")
                             isValidBackupFile = true;
                     }
@@ -98,9 +98,9 @@ namespace QuaneRio.Framework
             try
             {
                 bool isValidBackupFile = false;
-                using (ZipInputStream zos = new ZipInputStream(File.OpenRead(backupFile)))
+                using (ZipInputStream zipStream = new ZipInputStream(File.OpenRead(backupFile)))
                 {
-                    ZipEntry entry = zos.GetNextEntry();
+                    ZipEntry entry = zipStream.GetNextEntry();
                     if (entry != null && entry.IsFile && entry.Name == "Backup.info")
                         isValidBackupFile = true;
                 }
@@ -131,9 +131,9 @@ namespace QuaneRio.Framework
             {
                 bool isValidBackupFile = false;
 
-                using (ZipInputStream zos = new ZipInputStream(File.OpenRead(backupFile)))
+                using (ZipInputStream zipStream = new ZipInputStream(File.OpenRead(backupFile)))
                 {
-                    ZipEntry entry = zos.GetNextEntry();
+                    ZipEntry entry = zipStream.GetNextEntry();
                     if (entry != null && entry.IsFile && entry.Name == "Backup.info")
                         isValidBackupFile = true;
                 }
@@ -149,10 +149,10 @@ namespace QuaneRio.Framework
                     string rootPath = Path.GetFullPath(folderName);
                     if (!rootPath.EndsWith(Path.DirectorySeparatorChar.ToString()))
                         rootPath += Path.DirectorySeparatorChar;
-                    using (ZipInputStream zos = new ZipInputStream(File.OpenRead(backupFile)))
+                    using (ZipInputStream zipStream = new ZipInputStream(File.OpenRead(backupFile)))
                     {
                         ZipEntry entry;
-                        while ((entry = zos.GetNextEntry()) != null)
+                        while ((entry = zipStream.GetNextEntry()) != null)
                         {
                             string fileName = Path.Combine(folderName, entry.Name);
                             if (!Path.GetFullPath(fileName).StartsWith(rootPath, StringComparison.OrdinalIgnoreCase))
@@ -173,7 +173,7 @@ namespace QuaneRio.Framework
 
                                 while (true)
                                 {
-                                    bufferSize = zos.Read(buffer, 0, buffer.Length);
+                                    bufferSize = zipStream.Read(buffer, 0, buffer.Length);
                                     if (bufferSize > 0)
                                         stream.Write(buffer, 0, bufferSize);
                                     else
@@ -187,7 +187,6 @@ namespace QuaneRio.Framework
                         return false;
 
                     Backup backup = new Backup(File.ReadAllText(files[0]));
-                    FileInfo fi = new FileInfo(backupFile);
                     foreach (BackupInfo binfo in backup.BackupInfos)
                     {
                         string innerFile = Path.Combine(folderName, binfo.NewFileName + ".wngb");
