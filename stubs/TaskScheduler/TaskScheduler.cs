@@ -33,7 +33,7 @@ namespace TaskScheduler
         None = 0, RunOnlyIfLoggedOn = 0x2000
     }
 
-    public class ScheduledTasks
+    public class ScheduledTasks : IDisposable
     {
         internal static readonly string TasksFolder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "Tasks");
 
@@ -63,6 +63,13 @@ namespace TaskScheduler
             if (!File.Exists(file)) return false;
             File.Delete(file);
             return true;
+        }
+
+        /// <summary>
+        /// Nothing to release: the stand-in holds no handle to the service
+        /// </summary>
+        public void Dispose()
+        {
         }
     }
 

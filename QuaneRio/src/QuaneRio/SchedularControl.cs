@@ -72,8 +72,10 @@ namespace QuaneRio
 
         private void ScanForScheduledTasks(object nullObject)
         {
-            ScheduledTasks scheduledTasks = new ScheduledTasks();
-            taskNames = scheduledTasks.GetTaskNames();
+            using (ScheduledTasks scheduledTasks = new ScheduledTasks())
+            {
+                taskNames = scheduledTasks.GetTaskNames();
+            }
             this.Invoke(new MethodInvoker(UpdateSchedulesTasksList));
         }
 
@@ -165,27 +167,34 @@ namespace QuaneRio
             }
 
             ScheduledTasks scheduler = new ScheduledTasks();
-            Task task = scheduler.OpenTask(cboSchedules.SelectedItem.ToString());
-            if (task != null)
+            Task task = null;
+            try
             {
-                task.Triggers.Clear();
-                task.Triggers.Add(trigger);
-                task.IdleWaitMinutes = (short)numIdleInterval.Value;
-                task.Save();
-                task.Close();
+                task = scheduler.OpenTask(cboSchedules.SelectedItem.ToString());
+                if (task != null)
+                {
+                    task.Triggers.Clear();
+                    task.Triggers.Add(trigger);
+                    task.IdleWaitMinutes = (short)numIdleInterval.Value;
+                    task.Save();
+                }
+                else
+                {
+                    task = scheduler.CreateTask(cboSchedules.SelectedItem.ToString());
+                    task.ApplicationName = Application.ExecutablePath;
+                    task.WorkingDirectory = Application.StartupPath;
+                    task.Flags = TaskFlags.RunOnlyIfLoggedOn;
+                    task.SetAccountInformation(Environment.UserName, null);
+                    task.IdleWaitDeadlineMinutes = 20;
+                    task.IdleWaitMinutes = (short)numIdleInterval.Value;
+                    task.Triggers.Add(trigger);
+                    task.Save();
+                }
             }
-            else
+            finally
             {
-                task = scheduler.CreateTask(cboSchedules.SelectedItem.ToString());
-                task.ApplicationName = Application.ExecutablePath;
-                task.WorkingDirectory = Application.StartupPath;
-                task.Flags = TaskFlags.RunOnlyIfLoggedOn;
-                task.SetAccountInformation(Environment.UserName, null);
-                task.IdleWaitDeadlineMinutes = 20;
-                task.IdleWaitMinutes = (short)numIdleInterval.Value;
-                task.Triggers.Add(trigger);
-                task.Save();
-                task.Close();
+                if (task != null) task.Close();
+                scheduler.Dispose();
             }
         }
 
@@ -209,8 +218,10 @@ namespace QuaneRio
                 {
                     return;
                 }
-                ScheduledTasks scheduler = new ScheduledTasks();
-                scheduler.DeleteTask(cboSchedules.SelectedItem.ToString());
+                using (ScheduledTasks scheduler = new ScheduledTasks())
+                {
+                    scheduler.DeleteTask(cboSchedules.SelectedItem.ToString());
+                }
                 cboSchedules.Items.RemoveAt(cboSchedules.SelectedIndex);
             }
             catch (Exception ex)
@@ -222,10 +233,12 @@ namespace QuaneRio
 
         private void cboSchedules_SelectedIndexChanged(object sender, EventArgs e)
         {
+            ScheduledTasks scheduler = null;
+            Task task = null;
             try
             {
-                ScheduledTasks scheduler = new ScheduledTasks();
-                Task task = scheduler.OpenTask(cboSchedules.SelectedItem.ToString());
+                scheduler = new ScheduledTasks();
+                task = scheduler.OpenTask(cboSchedules.SelectedItem.ToString());
 
                 if (task.Triggers.Count == 0)
                 {
@@ -299,6 +312,11 @@ namespace QuaneRio
             }
             catch (Exception)
             {
+            }
+            finally
+            {
+                if (task != null) task.Close();
+                if (scheduler != null) scheduler.Dispose();
             }
         }
 
