@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.ComponentModel;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -93,6 +95,35 @@ namespace QuaneRio.Tests
             ListViewItem fontReport = Get<ListView>(scan, "lstReports").Items.Cast<ListViewItem>().Single(i => i.Text == "Font Entries");
             Assert.Equal("1", fontReport.SubItems[2].Text);
             Assert.Equal(int.Parse(fontReport.SubItems[1].Text) - 1, int.Parse(fontReport.SubItems[3].Text));
+        }
+
+        private class FailingPlugin : PluginBase
+        {
+            public FailingPlugin() { pluginName = "Qr Failing"; }
+
+            public override void ScanNow(BackgroundWorker worker, List<CleaningInfo> items) { throw new IOException("qr test failure"); }
+
+            public override void CleanNow(BackgroundWorker worker, List<CleaningInfo> items, bool performBackup, string backupsFolder, List<BackupInfo> backupsInfo) { }
+        }
+
+        [Fact]
+        public void Scan_APluginThatFails_IsReportedToTheUser()
+        {
+            AppInstance.Instance.PluginsToScan.Add(new FailingPlugin());
+            using (ScanControl failing = new ScanControl())
+            {
+                failing.CreateControl();
+                failing.RefreshData();
+                Get<CheckBox>(failing, "chkAutomaticallyRepairErrors").Checked = false;
+                CheckedListBox plugins = Get<CheckedListBox>(failing, "lstSelectScanItems");
+                for (int i = 0; i < plugins.Items.Count; i++) plugins.SetItemChecked(i, (string)plugins.Items[i] == "Qr Failing");
+
+                Assert.Single(AnswerMessageBoxes(DialogResult.OK, () =>
+                {
+                    Call(failing, "btnScan_Click", this, EventArgs.Empty);
+                    WaitFor(() => Get<TabControl>(failing, "tabScan").SelectedIndex == 2);
+                }));
+            }
         }
 
         [Fact]

@@ -177,6 +177,12 @@ namespace QuaneRio
 
         private void worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                Logger.LogError("ScanControl.Worker", e.Error.Message, e.Error.StackTrace);
+                MessageBox.Show(e.Error.Message, "QuaneRio", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+
             // Scan Complete..
             if (scanType == ScanType.Scan)
             {
