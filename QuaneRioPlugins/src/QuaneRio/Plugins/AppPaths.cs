@@ -116,7 +116,11 @@ namespace QuaneRio.Plugins
 
                 }
             }
-            catch{}
+            catch(Exception ex)
+            {
+                Logger.LogError("AppPaths.ScanRegistry", ex.Message, ex.StackTrace);
+                throw;
+            }
         }
         #endregion 
     }
