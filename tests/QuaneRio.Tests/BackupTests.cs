@@ -13,7 +13,7 @@ namespace QuaneRio.Tests
     public class BackupTests : TestBase, IDisposable
     {
         private const string TestKey = @"Software\QrTestBackup";
-        private const string RunCommand = "\"C:\\Program Files\\QrGone\\app.exe\" /min";
+        private const string RunCommand = "\"C:\\Program Files\\QrGöne\\app.exe\" /min";
         private readonly DateTime started = DateTime.Now.AddSeconds(-1);
 
         public void Dispose()

@@ -14,7 +14,7 @@ namespace QuaneRio.Tests
     public class PluginTests : TestBase, IDisposable
     {
         private readonly string folder = Path.Combine(Path.GetTempPath(), "qr_plugin_test");
-        private readonly string backups = Path.Combine(Path.GetTempPath(), "qr_plugin_test_backups");
+        private readonly string backups = Path.Combine(Constants.BackupsFolderName, "qr_plugin_test_backups");
         private readonly BackgroundWorker worker = new BackgroundWorker { WorkerReportsProgress = true };
 
         public PluginTests()
@@ -156,7 +156,7 @@ namespace QuaneRio.Tests
         {
             string desktop = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
             Directory.CreateDirectory(desktop);
-            string broken = Path.Combine(desktop, "qr_plugin_test broken.lnk");
+            string broken = Path.Combine(desktop, "qr_plugin_test brökèn.lnk");
             string good = Path.Combine(desktop, "qr_plugin_test good.lnk");
             File.WriteAllBytes(broken, ShellLink(Path.Combine(folder, "missing.exe")));
             File.WriteAllBytes(good, ShellLink(Path.Combine(folder, "present.exe")));
@@ -169,15 +169,18 @@ namespace QuaneRio.Tests
                 Assert.False(File.Exists(broken));
                 Assert.True(File.Exists(good));
 
-                BackupInfo backup = Assert.Single(backupInfos);
-                Assert.Equal("FILE", backup.BackupType);
-                BackupHelper.RestoreFile(backup.OriginalFileFullName, backup.NewFileFullName, true);
+                Assert.Equal("FILE", Assert.Single(backupInfos).BackupType);
+                BackupHelper.SaveBackupAsZip(backupInfos, backups);
+                Backup listed = Assert.Single(BackupsProcessor.GetValidBackupFiles(), b => b.BackupInfos.Any(i => i.OriginalFileFullName == broken));
+                Assert.True(BackupsProcessor.RevertBackup(listed.FileName, true));
                 Assert.True(File.Exists(broken));
             }
             finally
             {
                 File.Delete(broken);
                 File.Delete(good);
+                foreach (Backup left in BackupsProcessor.GetValidBackupFiles().Where(b => b.BackupInfos.Any(i => (i.OriginalFileFullName ?? "").Contains("qr_plugin_test"))))
+                    File.Delete(left.FileName);
             }
         }
 

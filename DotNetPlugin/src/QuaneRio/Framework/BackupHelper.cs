@@ -136,9 +136,11 @@ namespace QuaneRio.Framework
 
                 using (FileStream fs = File.Create(filePath))
                 {
-                    using (BinaryWriter writer = new BinaryWriter(fs, Encoding.ASCII))
+                    using (BinaryWriter writer = new BinaryWriter(fs, Encoding.Unicode))
                     {
-                        writer.Write(Encoding.ASCII.GetBytes(text));
+                        // a version 5.00 .reg file is UTF-16, marked as such, so that no name or data loses its characters
+                        writer.Write(Encoding.Unicode.GetPreamble());
+                        writer.Write(Encoding.Unicode.GetBytes(text));
                     }
                 }
 

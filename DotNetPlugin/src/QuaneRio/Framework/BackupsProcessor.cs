@@ -33,10 +33,12 @@ namespace QuaneRio.Framework
                             StringBuilder sb = new StringBuilder();
 
                             byte[] buffer = new byte[4096];
+                            Decoder decoder = Encoding.UTF8.GetDecoder(); // Backup.info is written in UTF-8
+                            char[] chars = new char[Encoding.UTF8.GetMaxCharCount(buffer.Length)];
                             int bufferLen = zipStream.Read(buffer, 0, buffer.Length);
                             while (bufferLen > 0)
                             {
-                                sb.Append(Encoding.ASCII.GetString(buffer, 0, bufferLen));
+                                sb.Append(chars, 0, decoder.GetChars(buffer, 0, bufferLen, chars, 0));
                                 bufferLen = zipStream.Read(buffer, 0, buffer.Length);
                             }
                             Backup backup = new Backup(sb.ToString());
