@@ -1,8 +1,10 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using QuaneRio.LanguageManager;
 using Xunit;
 
 namespace QuaneRio.Tests
@@ -39,6 +41,27 @@ namespace QuaneRio.Tests
             Assert.Equal(12, plugins.Length);
             Assert.Contains("Font Entries", plugins);
             Assert.Matches(@"^In (30|[12]?\d) day\(s\)", daysLeft);
+        }
+
+        [Fact]
+        public void Translations_AnElementWithoutAValueOrRepeated_DoesNotLoseTheLanguage()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "qr_lang_test");
+            Directory.CreateDirectory(Path.Combine(folder, "lang"));
+            File.WriteAllText(Path.Combine(folder, "lang", "Test.lang"), "<LanguageInfo><Data><element key=\"Special.LanguageName\" value=\"QrTest\" />" +
+                "<element key=\"qr.novalue\" /><element key=\"qr.twice\" value=\"1\" /><element key=\"qr.twice\" value=\"2\" /></Data></LanguageInfo>");
+            try
+            {
+                Environment.CurrentDirectory = folder;
+                LangManager.Instance.LoadTranslations();
+                Assert.Equal(new[] { "QrTest" }, LangManager.Instance.LanguageNames);
+            }
+            finally
+            {
+                Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
+                LangManager.Instance.LoadTranslations();
+                Directory.Delete(folder, true);
+            }
         }
 
         [Fact]

@@ -10,6 +10,8 @@ using Microsoft.Win32;
 
 using System.Xml;
 
+using QuaneRio.Logging;
+
 
 
 
@@ -131,18 +133,20 @@ namespace QuaneRio.LanguageManager
                 string langName = "";
                     foreach (XmlNode o in xml.SelectNodes("LanguageInfo/Data/element"))
                     {
+                        if (o.Attributes["key"] == null || o.Attributes["value"] == null) continue;
                         if (o.Attributes["key"].Value == "Special.LanguageName")
                             langName = o.Attributes["value"].Value;
                         else
-                            trans.Add(o.Attributes["key"].Value, o.Attributes["value"].Value);
+                            trans[o.Attributes["key"].Value] = o.Attributes["value"].Value;
                     }
                     if (!string.IsNullOrEmpty(langName))
                     {
                         languageTranslations.Add(langName, trans);
                     }
                 }
-                catch
+                catch (Exception ex)
                 {
+                    Logger.LogError("LangManager.LoadFile", fileName + ": " + ex.Message, ex.StackTrace);
                 }
         }
     }
