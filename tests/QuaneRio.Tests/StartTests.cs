@@ -24,9 +24,9 @@ namespace QuaneRio.Tests
 
             DateTime end = DateTime.Now.AddSeconds(60);
             Mainform form = null;
-            while (form == null || !form.IsHandleCreated)
+            while (form == null || !form.IsHandleCreated || Get<Label>(Get<AboutControl>(form, "registerControl"), "lblDaysLeft").Text.Contains("{0}"))
             {
-                Assert.True(DateTime.Now < end, "the main window did not open");
+                Assert.True(DateTime.Now < end, "the main window did not open and show the days left"); // Load runs after the handle is made
                 Thread.Sleep(100);
                 form = Application.OpenForms.OfType<Mainform>().Except(others).FirstOrDefault();
             }
